@@ -1,0 +1,12 @@
+namespace MetroFramework
+{
+    /// <summary>
+    /// Small is 0 and the default value, and Tall is 2.
+    /// </summary>
+    public enum MetroTileTextSize
+    {
+        Small,
+        Medium,
+        Tall
+    }
+}
