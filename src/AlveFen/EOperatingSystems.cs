@@ -4,52 +4,6 @@ using System.Linq;
 
 namespace AlveFen
 {
-    /// <summary>
-    /// Each name must be unique, because COperatingSystems matches on ToString() and keeps the
-    /// names, apart from Unknown, as a selectable list.
-    /// </summary>
-    public enum EOperatingSystems
-    {
-        WindowsAll,
-        WindowsAllx32,
-        WindowsAllx64,
-
-        WindowsXPx32,
-        WindowsXPx32AndYounger,
-
-        Windows7,
-        Windows7AndOlder,
-        Windows7AndYounger,
-        Windows7x32,
-        Windows7x32AndOlder,
-        Windows7x32AndYounger,
-        Windows7x64,
-        Windows7x64AndOlder,
-        Windows7x64AndYounger,
-
-        Windows8,
-        Windows8AndOlder,
-        Windows8AndYounger,
-        Windows8x32,
-        Windows8x32AndOlder,
-        Windows8x32AndYounger,
-
-        Windows8x64,
-        Windows8x64AndOlder,
-        Windows8x64AndYounger,
-
-        Windows10,
-        Windows10AndOlder,
-
-        Windows10x32,
-        Windows10x32AndOlder,
-
-        Windows10x64,
-        Windows10x64AndOlder,
-
-        Unknown
-    }
-
     public class COperatingSystems
     {
         private List<string> m_ListOperatingSystems = null;

@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Shared helpers: a temporary folder, and a timer that answers the next modal box or dialog.
+    /// </summary>
+    static class TestSupport
+    {
+        public static string NewFolder()
+        {
+            string sFolder = Path.Combine(Path.GetTempPath(), "evmefen-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sFolder);
+            return sFolder;
+        }
+
+        /// <summary>
+        /// Starts a UI timer that waits for an open form titled sTitle, hands it to onFound (which
+        /// closes it) and stops. The timer ticks inside the modal loop of the box it answers.
+        /// </summary>
+        public static Timer AnswerForm(string sTitle, Action<Form> onFound)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == sTitle);
+                if (form != null)
+                {
+                    timer.Stop();
+                    onFound(form);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Clicks the button named sButton on the form.</summary>
+        public static void Click(Form form, string sButton)
+        {
+            ((Button)form.Controls.Find(sButton, true).First()).PerformClick();
+        }
+    }
+}
