@@ -105,7 +105,7 @@ namespace EvmeFen
                 m_oBackGroundWorker.ReportProgress(oReportData.m_iProgress, oReportData);
             }
 
-            CLogger.LogMessage(oReportData.m_bCriticalError ? CLogger.ELogSeverity.Error : CLogger.ELogSeverity.Information, sLog);
+            CLogger.LogMessage(oReportData.m_bCriticalError ? CLogger.ELogSeverity.Error : CLogger.ELogSeverity.Info, sLog);
 
         }
     }

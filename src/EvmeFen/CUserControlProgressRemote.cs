@@ -11,8 +11,6 @@ namespace EvmeFen
     using System.Threading.Tasks;
     using System.Windows.Forms;
     using AlveFen;
-    using AlveFen.Images;
-    using AlveFen.Threading;
     using EvmeFen.Properties;
     using static AlveFen.CLogger;
 

@@ -514,6 +514,7 @@ namespace EvmeFen
             this.wizardTabcontrol.TabIndex = 3;
             this.wizardTabcontrol.Theme = Properties.Settings.Default.MetroTheme;
             this.wizardTabcontrol.UseSelectable = true;
+            this.wizardTabcontrol.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.wizardTabcontrol_Selecting);
             // 
             // tabPageStart
             // 
