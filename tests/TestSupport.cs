@@ -40,6 +40,24 @@ namespace Tests
             return timer;
         }
 
+        /// <summary>Runs the message loop until bDone holds or iSeconds have passed.</summary>
+        public static bool PumpUntil(Func<bool> bDone, int iSeconds = 60)
+        {
+            DateTime end = DateTime.Now.AddSeconds(iSeconds);
+            while (!bDone() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return bDone();
+        }
+
+        /// <summary>Finds the control named sName on or below the parent.</summary>
+        public static T Find<T>(Control parent, string sName) where T : Control
+        {
+            return (T)parent.Controls.Find(sName, true).First();
+        }
+
         /// <summary>Clicks the button named sButton on the form.</summary>
         public static void Click(Form form, string sButton)
         {

@@ -28,6 +28,10 @@ namespace EvmeFen
 
         public CBaseWizard()
         {
+            // Mono does not send the message above, so the headers are also shrunk to nothing.
+            this.Appearance = TabAppearance.FlatButtons;
+            this.ItemSize = new System.Drawing.Size(0, 1);
+            this.SizeMode = TabSizeMode.Fixed;
         }
     }
 }
