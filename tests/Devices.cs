@@ -14,7 +14,7 @@ namespace Tests
     /// </summary>
     public sealed class Devices : IDisposable
     {
-        public const string Supported = "127.0.0.21", Old = "127.0.0.22", SmallDisk = "127.0.0.23";
+        public const string Supported = "127.0.0.21", Old = "127.0.0.22", SmallDisk = "127.0.0.23", Damaged = "127.0.0.24";
         public const string User = "admin", Password = "secret";
 
         private readonly List<Process> m_lProcesses = new List<Process>();
@@ -25,6 +25,7 @@ namespace Tests
             Start(Supported, "Dev-21", "SN-21", "1.27");
             Start(Old, "Dev-22", "SN-22", "1.26");
             Start(SmallDisk, "Dev-23", "SN-23", "1.30", "--disk-mb", "1");
+            Start(Damaged, "Dev-24", "SN-24", "1.27", "--damaged-drive", "yes");
         }
 
         /// <summary> the folder that stands for a device's drives </summary>

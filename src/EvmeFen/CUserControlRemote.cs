@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace EvmeFen
@@ -172,7 +172,7 @@ namespace EvmeFen
 			}
 		}
 
-		/// <summary> probes the addresses in parallel and returns the devices that answered, in address order </summary>
+		/// <summary> probes the addresses at the same time and returns the devices that answered, in address order </summary>
 		private List<stRemoteDevice> ProbeDevices(IEnumerable<string> addresses)
 		{
 			bool bShare = base.DataModelImageObject.GetUpdateFromNetworkDrive();
@@ -181,14 +181,27 @@ namespace EvmeFen
 			string sShare = bShare ? base.DataModelImageObject.GetNetworkShareWithoutSlashAtEnd() : string.Empty;
 			string[] saAddresses = addresses.ToArray();
 			stRemoteDevice[] devices = new stRemoteDevice[saAddresses.Length];
-			Parallel.For(0, saAddresses.Length, new ParallelOptions { MaxDegreeOfParallelism = 64 }, i =>
+			// One thread per address: the probes mostly wait on the network, and waiting pool
+			// threads would hold up the socket callbacks that they wait for.
+			Thread[] threads = new Thread[saAddresses.Length];
+			for (int i = 0; i < saAddresses.Length; i++)
 			{
-				stRemoteDevice device;
-				if (CCommandHandler.GetDevicedata(saAddresses[i], c_iProbeTimeout, out device, sUser, sPassword, sShare))
+				int iIndex = i;
+				threads[i] = new Thread(() =>
 				{
-					devices[i] = device;
-				}
-			});
+					stRemoteDevice device;
+					if (CCommandHandler.GetDevicedata(saAddresses[iIndex], c_iProbeTimeout, out device, sUser, sPassword, sShare))
+					{
+						devices[iIndex] = device;
+					}
+				});
+				threads[i].IsBackground = true;
+				threads[i].Start();
+			}
+			foreach (Thread thread in threads)
+			{
+				thread.Join();
+			}
 			return devices.Where(device => device != null).ToList();
 		}
 

@@ -31,12 +31,14 @@ namespace DeviceService
         static string s_sName = "Device", s_sSerial = "0000", s_sVersion = "1.27", s_sStorage = "storage",
             s_sUser = "", s_sPassword = "";
         static long s_lDiskMegaBytes = -1;
+        static bool s_bDamagedDrive = false;
         static readonly object s_oLogLock = new object();
 
         /// <summary>
         /// --address A --name N --serial S --version MAJOR.MINOR --storage DIR [--user U --password P]
-        /// [--disk-mb SIZE]: SIZE is the size of the device's drive; without it, the free space of
-        /// the storage folder's file system counts.
+        /// [--disk-mb SIZE] [--damaged-drive yes]: SIZE is the size of the device's drive; without it,
+        /// the free space of the storage folder's file system counts. A damaged drive stores the
+        /// first byte of every image packet inverted.
         /// </summary>
         public static int Main(string[] args)
         {
@@ -53,6 +55,7 @@ namespace DeviceService
                     case "--user": s_sUser = args[i + 1]; break;
                     case "--password": s_sPassword = args[i + 1]; break;
                     case "--disk-mb": s_lDiskMegaBytes = long.Parse(args[i + 1]); break;
+                    case "--damaged-drive": s_bDamagedDrive = args[i + 1] == "yes"; break;
                     default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
                 }
             }
@@ -175,6 +178,8 @@ namespace DeviceService
                 using (FileStream file = new FileStream(sFile, bFirst ? FileMode.Create : FileMode.OpenOrCreate, FileAccess.Write))
                 {
                     file.Position = lOffset;
+                    if (s_bDamagedDrive && payload.Length > iData)
+                        payload[iData] ^= 0xFF;
                     file.Write(payload, iData, payload.Length - iData);
                 }
                 WriteLog("CopyImageFile " + sFile + " at " + lOffset + ", " + (payload.Length - iData) + " bytes");
