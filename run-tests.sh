@@ -4,6 +4,7 @@ set -uo pipefail
 cd "$(dirname "$0")"
 dotnet build EvmeFen.slnx -nologo -v q -clp:ErrorsOnly || exit 1
 export LD_LIBRARY_PATH="$PWD/stubs/bin${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
+export SystemRoot="$PWD/stubs/SystemRoot"
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp)

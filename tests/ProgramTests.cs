@@ -179,10 +179,20 @@ namespace Tests
                 host.Show();
                 remote.SetUserControlInit();
                 Assert.Empty(remote.GetListOfSelectedDevices());
+                DataGridView grid = TestSupport.Find<DataGridView>(remote, "metroGridDevices");
+
+                TestSupport.Find<MetroTextBox>(remote, "metroTextBoxAddress").Text = Devices.Old;
+                TestSupport.Find<Button>(remote, "metroButtonAdd").PerformClick();
+                Assert.Equal(Devices.Old, grid.Rows.Cast<DataGridViewRow>().Single().Cells["columnIP"].Value);
+                string sWarning = null;
+                using (TestSupport.AnswerForm("Warning", form => { sWarning = form.Controls.OfType<Label>().First().Text; TestSupport.Click(form, "OK"); }))
+                {
+                    TestSupport.Find<Button>(remote, "metroButtonAdd").PerformClick();
+                }
+                Assert.Equal("This device is already in the list.", sWarning);
 
                 TestSupport.Find<MetroTextBox>(remote, "metroTextBoxSubnet").Text = "127.0.0";
                 TestSupport.Find<Button>(remote, "metroButtonScan").PerformClick();
-                DataGridView grid = TestSupport.Find<DataGridView>(remote, "metroGridDevices");
                 Assert.True(TestSupport.PumpUntil(() => TestSupport.Find<Button>(remote, "metroButtonScan").Enabled, 120));
 
                 stRemoteDevice supported = model.GetListOfAllDevices().Single(d => d.deviceIP.ToString() == Devices.Supported);
@@ -197,6 +207,9 @@ namespace Tests
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["columnIP"].Value == Devices.Supported);
                 ((MetroCheckBox)row.Cells["columnSelect"].Value).Checked = true;
                 Assert.Same(supported, remote.GetListOfSelectedDevices().Single());
+
+                grid.ContextMenuStrip.Items[1].PerformClick();
+                Assert.Contains("Dev-21\tSN-21\t" + Devices.Supported + "\r\n", Clipboard.GetText());
             }
         }
 

@@ -204,12 +204,12 @@ namespace EvmeFen
 
 		private void InitializeComponent()
 		{
-			this.metroLabelText = NewLabel("metroLabelText", 20, 10, 880, 70);
-			this.metroLabelMode = NewLabel("metroLabelMode", 20, 90, 400, 25);
+			this.metroLabelText = NewLabel("metroLabelText", 20, 10, 880, 45);
+			this.metroLabelMode = NewLabel("metroLabelMode", 20, 65, 400, 25);
 			this.metroRadioButtonLocal = new MetroFramework.Controls.MetroRadioButton();
 			this.metroRadioButtonRemote = new MetroFramework.Controls.MetroRadioButton();
 			this.metroButtonOpenImage = new MetroFramework.Controls.MetroButton();
-			this.metroLabelImagePath = NewLabel("metroLabelImagePath", 240, 200, 660, 30);
+			this.metroLabelImagePath = NewLabel("metroLabelImagePath", 240, 170, 660, 30);
 			this.metroPanelNetwork = new MetroFramework.Controls.MetroPanel();
 			this.metroLabelNetwork = NewLabel("metroLabelNetwork", 0, 0, 400, 25);
 			this.metroLabelNetworkHeader = NewLabel("metroLabelNetworkHeader", 0, 28, 400, 25);
@@ -227,21 +227,21 @@ namespace EvmeFen
 			this.metroLabelMode.FontWeight = MetroFramework.MetroLabelWeight.Bold;
 			this.metroLabelNetwork.FontWeight = MetroFramework.MetroLabelWeight.Bold;
 			this.metroRadioButtonLocal.Checked = true;
-			this.metroRadioButtonLocal.Location = new System.Drawing.Point(20, 120);
+			this.metroRadioButtonLocal.Location = new System.Drawing.Point(20, 95);
 			this.metroRadioButtonLocal.Name = "metroRadioButtonLocal";
 			this.metroRadioButtonLocal.Size = new System.Drawing.Size(600, 25);
 			this.metroRadioButtonLocal.TabIndex = 0;
 			this.metroRadioButtonLocal.UseSelectable = true;
 			this.metroRadioButtonLocal.CheckedChanged += new EventHandler(this.metroRadioButton_CheckedChanged);
 			this.metroRadioButtonRemote.Enabled = false;
-			this.metroRadioButtonRemote.Location = new System.Drawing.Point(20, 150);
+			this.metroRadioButtonRemote.Location = new System.Drawing.Point(20, 125);
 			this.metroRadioButtonRemote.Name = "metroRadioButtonRemote";
 			this.metroRadioButtonRemote.Size = new System.Drawing.Size(600, 25);
 			this.metroRadioButtonRemote.TabIndex = 1;
 			this.metroRadioButtonRemote.UseSelectable = true;
 			this.metroRadioButtonRemote.CheckedChanged += new EventHandler(this.metroRadioButton_CheckedChanged);
 			this.metroButtonOpenImage.FontSize = MetroFramework.MetroButtonSize.Medium;
-			this.metroButtonOpenImage.Location = new System.Drawing.Point(20, 195);
+			this.metroButtonOpenImage.Location = new System.Drawing.Point(20, 165);
 			this.metroButtonOpenImage.Name = "metroButtonOpenImage";
 			this.metroButtonOpenImage.Size = new System.Drawing.Size(200, 35);
 			this.metroButtonOpenImage.TabIndex = 2;
@@ -257,7 +257,7 @@ namespace EvmeFen
 			this.metroButtonResetNetwork.UseSelectable = true;
 			this.metroButtonResetNetwork.Click += new EventHandler(this.metroButtonResetNetwork_Click);
 			this.metroPanelNetwork.Controls.AddRange(new Control[] { this.metroLabelNetwork, this.metroLabelNetworkHeader, this.metroLabelUser, this.metroTextBoxUser, this.metroLabelPassword, this.metroTextBoxPassword, this.metroLabelShare, this.metroTextBoxShare, this.metroButtonResetNetwork });
-			this.metroPanelNetwork.Location = new System.Drawing.Point(20, 245);
+			this.metroPanelNetwork.Location = new System.Drawing.Point(20, 210);
 			this.metroPanelNetwork.Name = "metroPanelNetwork";
 			this.metroPanelNetwork.Size = new System.Drawing.Size(600, 195);
 			this.metroPanelNetwork.Visible = false;
