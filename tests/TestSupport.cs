@@ -58,6 +58,12 @@ namespace Tests
             return (T)parent.Controls.Find(sName, true).First();
         }
 
+        /// <summary>Raises the Click event of a control that has no PerformClick, such as a panel.</summary>
+        public static void RaiseClick(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
         /// <summary>Clicks the button named sButton on the form.</summary>
         public static void Click(Form form, string sButton)
         {
