@@ -168,6 +168,40 @@ namespace Tests
         }
 
         [Fact]
+        public void FailedRunLetsTheUserGoBackAndRetry()
+        {
+            string sImage = Path.Combine(TestSupport.NewFolder(), "small.wim");
+            File.WriteAllBytes(sImage, new byte[2000000]);
+            using (CDialogMain dialog = OpenMainDialog())
+            {
+                MethodInfo right = typeof(CDialogMain).GetMethod("button_arrow_right_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                MethodInfo left = typeof(CDialogMain).GetMethod("button_arrow_left_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                TabControl wizard = TestSupport.Find<TabControl>(dialog, "wizardTabcontrol");
+                dialog.m_oDataModelImage.SetPathToImageFile(sImage);
+                right.Invoke(dialog, new object[] { null, EventArgs.Empty });
+                Assert.Equal(1, wizard.SelectedIndex);
+                TestSupport.Find<MetroTextBox>(dialog, "metroTextBoxAddress").Text = Devices.SmallDisk;
+                TestSupport.Find<Button>(dialog, "metroButtonAdd").PerformClick();
+                ((MetroCheckBox)TestSupport.Find<DataGridView>(dialog, "metroGridDevices").Rows[0].Cells["columnSelect"].Value).Checked = true;
+                right.Invoke(dialog, new object[] { null, EventArgs.Empty });
+                Assert.Equal(2, wizard.SelectedIndex);
+
+                Button start = TestSupport.Find<Button>(dialog, "metroButtonStart");
+                start.PerformClick();
+                Assert.True(TestSupport.PumpUntil(() => start.Text == "Exit", 60));
+                Assert.False(dialog.m_oDataModelImage.GetListRemoteDevices()[0].bSuccesInstallation);
+                Assert.True(TestSupport.Find<Control>(dialog, "metroPanelLeftArrow").Visible);
+
+                left.Invoke(dialog, new object[] { null, EventArgs.Empty });
+                Assert.Equal(1, wizard.SelectedIndex);
+                right.Invoke(dialog, new object[] { null, EventArgs.Empty });
+                Assert.Equal(2, wizard.SelectedIndex);
+                Assert.Equal("Start installation", start.Text);
+                Assert.True(start.Enabled);
+            }
+        }
+
+        [Fact]
         public void ScanListsDevicesAndReturnsCheckedRows()
         {
             CDataModelImageDistributor model = new CDataModelImageDistributor();
