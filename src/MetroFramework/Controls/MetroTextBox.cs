@@ -23,6 +23,8 @@ namespace MetroFramework.Controls
             m_oWaterMark.Click += (sender, e) => Focus();
             Controls.Add(m_oWaterMark);
             FontSize = MetroTextBoxSize.Small;
+            // Mono paints a read-only box in the system colour unless a back colour was set.
+            base.BackColor = BackColor;
         }
 
         public MetroThemeStyle Theme { get; set; }
