@@ -118,9 +118,9 @@ namespace DeviceService
                 case ValideHardDiskSize:
                     long lMegaBytes = (uint)BigEndian(payload, 0);
                     iPos = 4;
-                    string sPartition = LocalPath(Text(payload, ref iPos));
-                    long lFree = FreeMegaBytes(sPartition);
-                    WriteLog("ValideHardDiskSize " + lMegaBytes + " MB, free " + lFree + " MB");
+                    string sPartition = Text(payload, ref iPos);
+                    long lFree = FreeMegaBytes();
+                    WriteLog("ValideHardDiskSize " + sPartition + " " + lMegaBytes + " MB, free " + lFree + " MB");
                     SendCode(stream, lMegaBytes <= lFree ? 0 : ErrorDiskFull);
                     break;
                 case RemoteViewer:
@@ -209,7 +209,7 @@ namespace DeviceService
             return Path.Combine(s_sStorage, sRest.Replace('\\', '/'));
         }
 
-        static long FreeMegaBytes(string sPath)
+        static long FreeMegaBytes()
         {
             long lFree = new DriveInfo(s_sStorage).AvailableFreeSpace / 1000000;
             if (s_lDiskMegaBytes < 0)
