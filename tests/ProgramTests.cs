@@ -187,6 +187,10 @@ namespace Tests
                 Assert.Equal(2, wizard.SelectedIndex);
 
                 Button start = TestSupport.Find<Button>(dialog, "metroButtonStart");
+                // the Start button lies wholly inside the form's client area and every panel around it
+                Rectangle rStart = dialog.RectangleToClient(start.RectangleToScreen(start.ClientRectangle));
+                for (Control parent = start.Parent; parent != null; parent = parent.Parent)
+                    Assert.True(dialog.RectangleToClient(parent.RectangleToScreen(parent.ClientRectangle)).Contains(rStart), parent.Name + " cuts off " + rStart);
                 start.PerformClick();
                 Assert.True(TestSupport.PumpUntil(() => start.Text == "Exit", 60));
                 Assert.False(dialog.m_oDataModelImage.GetListRemoteDevices()[0].bSuccesInstallation);

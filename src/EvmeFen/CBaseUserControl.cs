@@ -133,7 +133,7 @@ namespace EvmeFen
             // CBaseUserControl
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.Transparent;
             this.Controls.Add(this.metroPanelFullscreen);
             this.Name = "CBaseUserControl";

@@ -19,6 +19,13 @@ namespace EvmeFen
                 base.WndProc(ref m);
         }
       
+        // Mono's counterpart of the answer above, which it never asks for: at run time the pages
+        // fill the whole control.
+        public override System.Drawing.Rectangle DisplayRectangle
+        {
+            get { return this.DesignMode ? base.DisplayRectangle : this.ClientRectangle; }
+        }
+
         private void InitializeComponent()
         {
             this.SuspendLayout();
@@ -28,10 +35,6 @@ namespace EvmeFen
 
         public CBaseWizard()
         {
-            // Mono does not send the message above, so the headers are also shrunk to nothing.
-            this.Appearance = TabAppearance.FlatButtons;
-            this.ItemSize = new System.Drawing.Size(0, 1);
-            this.SizeMode = TabSizeMode.Fixed;
         }
     }
 }

@@ -7,7 +7,8 @@ namespace EvmeFen
 {
     /// <summary>
     /// The log window of the progress page. ShowLogDialog runs on its own thread and blocks until
-    /// the window is closed; UpdateTextBox may be called from any thread while it is open.
+    /// the window is closed; UpdateTextBox may be called from any thread while it is open. The
+    /// window has its own message loop and is not modal, so the main window stays usable.
     /// </summary>
     public class DialogTextbox : MetroFramework.Forms.MetroForm
     {
@@ -29,7 +30,7 @@ namespace EvmeFen
         public void ShowLogDialog(List<string> log)
         {
             SetLines(log);
-            ShowDialog();
+            Application.Run(this);
         }
 
         public void UpdateTextBox(List<string> log)
