@@ -29,6 +29,34 @@ namespace Tests
                 CLogger.SetFileName(sOld);
             }
         }
+
+        [Fact]
+        public void LoggerDoesNotKeepTheMutexAfterTheFirstMessageOfAnotherThread()
+        {
+            string sLog = Path.Combine(TestSupport.NewFolder(), "threads.log");
+            string sOld = CLogger.GetFileName();
+            CLogger.SetFileName(sLog);
+            try
+            {
+                System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+                System.Threading.Thread first = new System.Threading.Thread(() => CLogger.LogMessage(CLogger.ELogSeverity.Info, "first"));
+                first.Start();
+                first.Join();
+                System.Threading.Thread second = new System.Threading.Thread(() =>
+                {
+                    for (int i = 0; i < 10; i++)
+                        CLogger.LogMessage(CLogger.ELogSeverity.Info, "next " + i);
+                });
+                second.Start();
+                second.Join();
+                Assert.Equal(11, File.ReadAllLines(sLog).Length);
+                Assert.True(watch.ElapsedMilliseconds < 900, "writers waited for a held mutex: " + watch.ElapsedMilliseconds + " ms");
+            }
+            finally
+            {
+                CLogger.SetFileName(sOld);
+            }
+        }
     }
 }
 
@@ -73,6 +101,17 @@ namespace Tests
             Assert.False(reader.ReadNextLine(out sLine));
             Assert.True(reader.IsEndOfFile());
             reader.Close();
+
+            File.WriteAllText(sFile, "ab\r\ncd");
+            CTextFileReader raw = new CTextFileReader(sFile);
+            Assert.True(raw.Open());
+            Assert.True(raw.getNextLine(ref sLine));
+            Assert.Equal("ab", sLine);
+            Assert.True(raw.getNextLine(ref sLine));
+            Assert.Equal("cd", sLine);
+            Assert.False(raw.getNextLine(ref sLine));
+            Assert.True(raw.IsEndOfFile());
+            raw.Close();
         }
 
         [Fact]
@@ -109,6 +148,7 @@ namespace Tests
             int iIndex = systems.GetOpSelectedIndex("Windows8x32");
             Assert.Equal("Windows8x32", systems.GetValueAtSelectedIndex(iIndex));
             Assert.Equal(0, systems.GetOpSelectedIndex("Amiga"));
+            Assert.Equal(string.Empty, systems.GetValueAtSelectedIndex(-1));
         }
 
         [Fact]
@@ -133,6 +173,10 @@ namespace Tests
             string sPath = "%EVMEFEN_TEST_ROOT%/a.wim";
             Assert.True(utility.HandleEnvironmentVariable(ref sPath));
             Assert.Equal("/srv/images/a.wim", sPath);
+            Environment.SetEnvironmentVariable("EVMEFEN_TEST_SHARE", "images\\");
+            string sShare = "\\\\server\\%EVMEFEN_TEST_SHARE%\\a.wim";
+            Assert.True(utility.HandleEnvironmentVariable(ref sShare));
+            Assert.Equal("\\\\server\\images\\a.wim", sShare);
             string sPlain = "/srv/b.wim";
             Assert.False(utility.HandleEnvironmentVariable(ref sPlain));
         }
@@ -148,10 +192,40 @@ namespace Tests
             Assert.True(executor.HasFinished());
             Assert.Equal(2, executor.GetExitCode());
 
+            // A hidden program that prints more than a pipe holds still finishes.
+            string sFolder = TestSupport.NewFolder();
+            executor.SetApplicationPath(Script(sFolder, "print.exe", "head -c 300000 /dev/zero | tr '\\0' x; head -c 300000 /dev/zero >&2; exit 3"));
+            Assert.True(executor.StartApplicationSynchronously(false, ref sError, sFolder, 20000));
+            Assert.Equal(3, executor.GetExitCode());
+
+            // A program still running at the timeout is no success, and this run has not finished.
+            executor.SetApplicationPath(Script(sFolder, "wait.exe", "sleep 3"));
+            sError = string.Empty;
+            Assert.False(executor.StartApplicationSynchronously(false, ref sError, sFolder, 300));
+            Assert.False(executor.HasFinished());
+            Assert.Equal("The application did not finish within the timeout!", sError);
+
+            // A later run on the same instance is not taken as finished before it ends.
+            executor.SetApplicationPath(Script(sFolder, "quick.exe", "exit 4"));
+            Assert.True(executor.StartApplicationSynchronously(false, ref sError, sFolder));
+            Assert.True(executor.HasFinished());
+            executor.SetApplicationPath(Path.Combine(sFolder, "wait.exe"));
+            Assert.True(executor.StartApplicationAsynchronously(ref sError, sFolder));
+            Assert.False(executor.HasFinished());
+            Assert.True(TestSupport.PumpUntil(executor.HasFinished, 20));
+
             CProgramExecutor missing = new CProgramExecutor();
             missing.SetApplicationPath("/no/such/tool.exe");
             Assert.False(missing.StartApplicationSynchronously(false, ref sError, null));
             Assert.Equal("The path to the application is incorrect!", sError);
+        }
+
+        static string Script(string sFolder, string sName, string sBody)
+        {
+            string sPath = Path.Combine(sFolder, sName);
+            File.WriteAllText(sPath, "#!/bin/sh\n" + sBody + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + sPath).WaitForExit();
+            return sPath;
         }
 
         [Fact]

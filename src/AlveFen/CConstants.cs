@@ -51,6 +51,7 @@ namespace AlveFen
         // General
         public const string c_sAppConfigFile = "AppConfig.xml";
         public const string c_sProgramExecutorInvalidPath = "The path to the application is incorrect!";
+        public const string c_sProgramExecutorTimeout = "The application did not finish within the timeout!";
 
         //file definition
         public const string c_sFileExtensionExe = ".exe";

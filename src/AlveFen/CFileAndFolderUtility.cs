@@ -83,11 +83,12 @@ namespace AlveFen
                     sPre = Environment.ExpandEnvironmentVariables(sEnvironmentVariable);
                     sPath = sPath.Replace(sEnvironmentVariable, sPre);
                     // An expanded variable that ends in a backslash would otherwise give a doubled
-                    // separator. Every double backslash is collapsed, including a leading "\\" of
-                    // a network path.
+                    // separator. Every double backslash is collapsed, but a leading "\\" of a
+                    // network path is kept.
                     if (sPath.Contains(CConstants.c_sBackslash + CConstants.c_sBackslash))
                     {
-                        sPath = sPath.Replace(CConstants.c_sBackslash + CConstants.c_sBackslash, CConstants.c_sBackslash);
+                        string sNetworkPrefix = sPath.StartsWith(CConstants.c_sBackslash + CConstants.c_sBackslash) ? CConstants.c_sBackslash : string.Empty;
+                        sPath = sNetworkPrefix + sPath.Replace(CConstants.c_sBackslash + CConstants.c_sBackslash, CConstants.c_sBackslash);
                     }
                     bResult = true;
                 }

@@ -114,16 +114,22 @@ namespace AlveFen
                 // Waits at most 100 ms and then writes even without the mutex, so writes are only
                 // serialised on a best-effort basis.
                 bool bMutexAcquired = m_oMutex.WaitOne(100);
-                using (StreamWriter sw = new StreamWriter(m_sLogFileName, true))
+                try
                 {
-                    sw.WriteLine(sSeveritySign + sMessage);
-                    sw.Close();
+                    using (StreamWriter sw = new StreamWriter(m_sLogFileName, true))
+                    {
+                        sw.WriteLine(sSeveritySign + sMessage);
+                        sw.Close();
+                    }
                 }
-                // Released only when it was acquired by the wait, since releasing a mutex this
-                // thread does not own throws.
-                if (bMutexAcquired)
+                finally
                 {
-                    m_oMutex.ReleaseMutex();
+                    // Released only when it was acquired by the wait, since releasing a mutex this
+                    // thread does not own throws.
+                    if (bMutexAcquired)
+                    {
+                        m_oMutex.ReleaseMutex();
+                    }
                 }
             }
             catch
@@ -141,16 +147,18 @@ namespace AlveFen
             // A named Mutex is system-wide within the session, so processes using the same name
             // share it.
             string sMutexName = "TaltelorInstallerMutex";
+            if (m_oMutex != null)
+            {
+                return;
+            }
             try
             {
                 m_oMutex = Mutex.OpenExisting(sMutexName);
             }
             catch
             {
-                // Created with initial ownership true, so the creating thread holds it once, plus
-                // once more for the WaitOne that follows. Only one release follows each write, so
-                // the creator keeps it held and other processes wait out the 100 ms timeout.
-                m_oMutex = new Mutex(true, sMutexName);
+                // Created without initial ownership; the WaitOne that follows takes it for the write.
+                m_oMutex = new Mutex(false, sMutexName);
             }
         }
     }

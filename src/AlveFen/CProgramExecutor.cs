@@ -28,6 +28,7 @@ namespace AlveFen
                     // on a thread-pool thread, so HasFinished has to be polled.
                     process.EnableRaisingEvents = true;
                     process.Exited += new EventHandler(AsynchronousProcess_Exited);
+                    m_bProcessFinished = false;
                     bResult = process.Start();
                 }
                 else
@@ -59,19 +60,33 @@ namespace AlveFen
                 {
                     Process process = CreateApplicationProcess(sWorkingPath, bShowWindow);
                     bResult = process.Start();
+                    // Redirected output is drained, so a child that writes more than the pipe
+                    // buffer does not block.
+                    if (!bShowWindow)
+                    {
+                        process.BeginOutputReadLine();
+                        process.BeginErrorReadLine();
+                    }
                     //wait for the process to be finished, endless if no timeout is given
                     if (iTimeout <= 0)
                     {
                         process.WaitForExit();
+                        m_bProcessFinished = true;
                     }
                     else
                     {
-                        process.WaitForExit(iTimeout);
+                        m_bProcessFinished = process.WaitForExit(iTimeout);
                     }
-                    // The flag is never reset, so after the first finished run HasFinished stays
-                    // true for later runs on this instance.
-                    m_bProcessFinished = true;
-                    m_iExitCode = process.ExitCode;
+                    if (m_bProcessFinished)
+                    {
+                        m_iExitCode = process.ExitCode;
+                    }
+                    else
+                    {
+                        // Still running when the timeout elapsed: no exit code, and no success.
+                        sErrorMessage = CConstants.c_sProgramExecutorTimeout;
+                        bResult = false;
+                    }
                     process.Dispose();
                     process.Close();
                 }
@@ -223,9 +238,8 @@ namespace AlveFen
 
             if (!bShowWindow)
             {
-                // Redirection requires UseShellExecute = false. The output pipes are never read,
-                // so a child that writes more than the pipe buffer can block and WaitForExit may
-                // not return.
+                // Redirection requires UseShellExecute = false. StartApplicationSynchronously
+                // drains the output pipes.
                 startInfo.UseShellExecute = false;
                 startInfo.CreateNoWindow = true;
                 startInfo.RedirectStandardOutput = true;
@@ -244,6 +258,7 @@ namespace AlveFen
             m_bProcessFinished = true;
             Process pTransmit = (Process)sender;
             m_iExitCode = pTransmit.ExitCode;
+            pTransmit.Dispose();
         }
 
         //Variables

@@ -150,7 +150,7 @@ namespace AlveFen
             {
                 int iChar = m_ifStream.ReadByte();
 
-                if (m_ifStream.Length != m_ifStream.Position)
+                if (iChar != -1)
                 {
                     switch (iChar)
                     {

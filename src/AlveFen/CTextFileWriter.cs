@@ -101,6 +101,7 @@ namespace AlveFen
                 m_fStreamWriter.WriteLine("# Do NOT Edit, file is generated automatically!");
                 m_fStreamWriter.WriteLine("#---------------------------------------------");
                 m_fStreamWriter.WriteLine();
+                bState = true;
             }
             return bState;
         }

@@ -114,8 +114,7 @@ namespace AlveFen
         public string GetValueAtSelectedIndex(int iSelectedIndex)
         {
             string sValue = string.Empty;
-            // A negative index fails this check and makes the indexer throw.
-            if (iSelectedIndex < m_ListOperatingSystems.Count)
+            if (iSelectedIndex >= 0 && iSelectedIndex < m_ListOperatingSystems.Count)
             {
                 sValue = m_ListOperatingSystems[iSelectedIndex].ToString();
             }
@@ -129,14 +128,13 @@ namespace AlveFen
         /// <returns></returns>
         public EOperatingSystems GetOperatingSystem(string sKey)
         {
-            // An unknown key, or a key that differs only in case, yields WindowsAll.
+            // An unknown key yields WindowsAll; letter case is ignored.
             EOperatingSystems eOperatingSystem = EOperatingSystems.WindowsAll;
             bool bFound = false;
             foreach (KeyValuePair<string, EOperatingSystems> pairEntry in m_DictionaryOperatingSystems)
             {
-                // A linear scan with case-sensitive ==, so lookups cost O(n) and ignore the
-                // dictionary's comparer.
-                if (sKey == pairEntry.Key)
+                // A linear scan, with the dictionary's case-insensitive comparer.
+                if (m_DictionaryOperatingSystems.Comparer.Equals(sKey, pairEntry.Key))
                 {
                     eOperatingSystem = pairEntry.Value;
                     bFound = true;

@@ -28,6 +28,10 @@ namespace AlveFen
                 Thread.Sleep(100);
                 SetForegroundWindow(pHandleProcess);
             }
+            foreach (Process process in aProcesses)
+            {
+                process.Dispose();
+            }
         }
     }
 }
