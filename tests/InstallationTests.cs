@@ -116,6 +116,25 @@ namespace Tests
             Assert.False(checksum.Item1);
             Assert.Contains("The checksum of the copied image does not match the source file.", checksum.Item2);
             Assert.DoesNotContain("StartWinRE", m_oDevices.Log(Devices.Damaged));
+
+            // a device that answers every packet with a write fault ends the copy
+            string sFolder = Path.Combine(m_oDevices.Storage(Devices.Damaged), "D", "SoftwareUpdate");
+            Directory.Delete(sFolder, true);
+            File.WriteAllText(sFolder, "");
+            try
+            {
+                System.Threading.Tasks.Task<Tuple<bool, string>> write = System.Threading.Tasks.Task.Run(() => Run(Devices.Damaged, Model(false, sImage)));
+                Assert.True(write.Wait(60000), "the copy did not end");
+                Assert.False(write.Result.Item1);
+                Assert.Contains("The image could not be copied to the device.", write.Result.Item2);
+            }
+            finally
+            {
+                File.Delete(sFolder);
+            }
+
+            // an unreachable device in share mode reports the connection error itself
+            Assert.Throws<SocketException>(() => Run("127.0.0.29", Model(true, sImage)));
         }
 
         [Fact]

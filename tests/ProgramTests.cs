@@ -143,6 +143,21 @@ namespace Tests
                 Assert.Equal(@"\\server\images\", model.GetNetworkShare());
                 Assert.Equal(sImage, model.GetPathToImageFile());
 
+                // a too small image, Retry, and the new browse cancelled: the image stays as it was
+                string sSmall = Path.Combine(TestSupport.NewFolder(), "small.wim");
+                File.WriteAllBytes(sSmall, new byte[10]);
+                using (TestSupport.AnswerForm("Select the image file", form => form.Close()))
+                using (TestSupport.AnswerForm("Invalid file size", form => TestSupport.Click(form, "Retry")))
+                using (TestSupport.AnswerForm("Select image file", form =>
+                {
+                    TestSupport.Find<MetroTextBox>(form, "metroFilePathBox").Text = sSmall;
+                    TestSupport.Find<Button>(form, "metroOkButton").PerformClick();
+                }))
+                {
+                    TestSupport.Find<Button>(welcome, "metroButtonOpenImage").PerformClick();
+                }
+                Assert.Equal(sImage, model.GetPathToImageFile());
+
                 using (TestSupport.AnswerForm("Reset network login", form => TestSupport.Click(form, "Yes")))
                 {
                     TestSupport.Find<Button>(welcome, "metroButtonResetNetwork").PerformClick();

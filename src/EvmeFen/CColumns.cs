@@ -64,12 +64,14 @@ namespace EvmeFen
                 // before the checkbox is drawn onto it.
                 System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(MetroFramework.Drawing.MetroPaint.BackColor.Form(Properties.Settings.Default.MetroTheme));
                 g.FillRectangle(brush, 0, 0, img.Width, img.Height);
+                brush.Dispose();
             }
             // fix offset
             checkBox.DrawToBitmap(img, new Rectangle(9, 0, checkBox.Width, checkBox.Height));
             // The checkbox is drawn 9 px from the left. Anything wider than the cell is clipped by
             // the bitmap size.
             graphics.DrawImage(img, cellBounds.Location);
+            img.Dispose();
             base.PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
         }
 

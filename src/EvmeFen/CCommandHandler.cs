@@ -350,11 +350,12 @@ namespace EvmeFen
 
         /// <summary>
         /// Writes the received log to &lt;temp&gt;\Installationservice\&lt;ip&gt;.log.zip and
-        /// returns that path. It returns "" on any exception or when no file exists afterwards.
+        /// returns that path. It returns "" on any exception or when no log bytes arrived.
         /// </summary>
         public static string SaveLogToFile(NetworkStream stream, string sDeviceIp)
         {
             string sLocalfilename = CFileExecuter.CreateLogDir() + sDeviceIp + ".log.zip";
+            bool bWritten = false;
             int iReadBytes = 0;
             try
             {
@@ -381,6 +382,7 @@ namespace EvmeFen
                         if (fileStream.Length > 0)
                         {
                             System.IO.File.WriteAllBytes(sLocalfilename, fileStream.ToArray());
+                            bWritten = true;
                         }
                     }
                 }
@@ -389,7 +391,7 @@ namespace EvmeFen
             {
                 sLocalfilename = "";
             }
-            return System.IO.File.Exists(sLocalfilename) ? sLocalfilename : "";
+            return bWritten ? sLocalfilename : "";
         }
 
         /// <summary>

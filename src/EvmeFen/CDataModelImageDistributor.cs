@@ -423,7 +423,7 @@ namespace EvmeFen
 					// C:\img\a.bin becomes \\srv\share\img\a.bin.
 					sImagePath = sImagePath.Substring(1);
 					if ((sImagePath.StartsWith(@":\") == true) ||
-						(sImagePath.StartsWith("://") == true))
+						(sImagePath.StartsWith(":/") == true))
 					{
 						sImagePath = sImagePath.Substring(2);
 						// concatenate modified image path to shared path

@@ -39,7 +39,9 @@ namespace EvmeFen
             {
                 proc.WaitForExit();
             }
-            return  bWaitForExit ? proc.ExitCode : 0;
+            int iExitCode = bWaitForExit ? proc.ExitCode : 0;
+            proc.Dispose();
+            return iExitCode;
         }
 
         /// <summary>
@@ -66,10 +68,12 @@ namespace EvmeFen
         {
             System.Diagnostics.Process proc = new System.Diagnostics.Process();
             proc.StartInfo.FileName = "msiexec";
-            proc.StartInfo.Arguments = "/passive /l*vx " + sLogfilename + " /i " + sFilename;
+            proc.StartInfo.Arguments = "/passive /l*vx \"" + sLogfilename + "\" /i \"" + sFilename + "\"";
             proc.Start();
             proc.WaitForExit();
-            return proc.ExitCode;
+            int iExitCode = proc.ExitCode;
+            proc.Dispose();
+            return iExitCode;
         }
 
         public static string CreateLogDir()
@@ -113,7 +117,9 @@ namespace EvmeFen
             proc.Start();
             proc.WaitForExit();
             // Only exit code 0 counts as success, so 3010 reports false here.
-            return proc.ExitCode == 0;
+            bool bSuccess = proc.ExitCode == 0;
+            proc.Dispose();
+            return bSuccess;
         }
 
         public static void RebootSystem()

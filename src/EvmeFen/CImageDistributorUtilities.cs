@@ -33,6 +33,7 @@ namespace EvmeFen
                 p.StartInfo.Arguments = "/v " + sIpAddresse;
                 p.Start();
             }
+            p.Dispose();
             return bReturnValue;
         }
 
@@ -54,10 +55,12 @@ namespace EvmeFen
                 // which is the form SendARP expects for IPv4.
                 int idest = BitConverter.ToInt32(ip.GetAddressBytes(), 0);
 
-                SendARP((uint)idest, 0, pMacAddr, ref PhyAddrLen);
                 // Formatted as hyphen-separated hex pairs, e.g. "00-1A-2B-3C-4D-5E". An
-                // unparseable address gives "".
-                sMacAddress = BitConverter.ToString(pMacAddr, 0, PhyAddrLen);
+                // unparseable address, or one that ARP cannot resolve, gives "".
+                if (SendARP((uint)idest, 0, pMacAddr, ref PhyAddrLen) == 0)
+                {
+                    sMacAddress = BitConverter.ToString(pMacAddr, 0, PhyAddrLen);
+                }
             }
             return sMacAddress;
         }

@@ -80,7 +80,7 @@ namespace EvmeFen
             }
             catch (Exception)
             {
-
+                m_oTcpClient.Close();
             }
 
             return bRet;
@@ -213,12 +213,16 @@ namespace EvmeFen
                         }
                         
 
-                        // A failed packet is retried after reconnecting, with no limit on
-                        // attempts. The loop ends only when reconnection itself fails within its
-                        // window.
+                        // A packet lost with the connection is retried after reconnecting. The loop
+                        // ends when reconnection fails within its window, or when the device
+                        // answers a packet with an error code.
                         if (uiReturn == 1)
                         {
                             iBreakFlag = TryToReconnect();
+                        }
+                        else if (uiReturn != 0)
+                        {
+                            iBreakFlag = 1;
                         }
                         else 
                         {
@@ -462,8 +466,8 @@ namespace EvmeFen
         }
 
         /// <summary>
-        /// Every failure, whether a device error or an I/O exception, is folded into 1, which the
-        /// copy loop treats as a signal to reconnect.
+        /// Returns the device's code; an I/O exception is folded into 1, which the copy loop treats
+        /// as a signal to reconnect.
         /// </summary>
         private uint SendImagePackageToConnectedDevice(byte[] byCommand, bool bIgnoreFail = false, uint uiTimeOut = 5000,bool bCommingFromCatch=false)
         {
@@ -477,11 +481,6 @@ namespace EvmeFen
                 List<byte> byResult = CCommandHandler.ReadSpecifiedNumberOfBytes(m_oStream, m_iDefaultResultLength, uiTimeOut);
 
                 uiReturn = CCommandHandler.ExtractResultExecutionCode(ref byResult);
-
-                if ((uiReturn != 0))
-                {
-                    throw new Exception();
-                }
             }
             catch (Exception)
             {

@@ -42,8 +42,7 @@ namespace EvmeFen
                 }
                 catch (Exception oX)
                 {
-                    // If the connect fails here, HandleException closes objects that may not have
-                    // been created yet.
+                    // If the connect fails here, the stream does not exist yet.
                     HandleException(oX);
                 }
 
@@ -200,23 +199,28 @@ namespace EvmeFen
         }
 
         /// <summary>
-        /// Closes the connection before deciding, so the connection is gone even when the exception
-        /// is rethrown.
+        /// A socket error first asks the device for its log. The connection is closed in any case,
+        /// even when the exception is rethrown.
         /// </summary>
         private void HandleException(Exception oX)
         {
-            m_oStream.Close();
-            m_oTcpClient.Close();
-
             SocketException oInnerEx = oX.InnerException as SocketException;
-            if (oInnerEx != null)
+            try
             {
-                string sTemp = CLanguageString.Get(Strings.ConnectionInterrupted);
-                AbortAndLog(sTemp, eInstallationState.RemoteConnectionLost);
+                if (oInnerEx != null)
+                {
+                    string sTemp = CLanguageString.Get(Strings.ConnectionInterrupted);
+                    AbortAndLog(sTemp, eInstallationState.RemoteConnectionLost);
+                }
+                else
+                {
+                    throw (oX);
+                }
             }
-            else
+            finally
             {
-                throw (oX);
+                m_oStream?.Close();
+                m_oTcpClient.Close();
             }
         }
 

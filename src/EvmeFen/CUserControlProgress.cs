@@ -455,7 +455,7 @@ namespace EvmeFen
 				AlveFen.CLogger.LogMessage(AlveFen.CLogger.ELogSeverity.Critical, str);
 			}
 			Thread.Sleep(1);
-			this.m_iThreadsFinished++;
+			Interlocked.Increment(ref this.m_iThreadsFinished);
 		}
 
 		/// <summary>

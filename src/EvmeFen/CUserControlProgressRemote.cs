@@ -66,6 +66,9 @@ namespace EvmeFen
         //current device ip
         private string m_sCurrentDeviceIP = "";
 
+        // set by an installation that failed in this run
+        private bool m_bInstallationFailed = false;
+
         /// <summary>
         /// Constructor
         /// </summary>
@@ -265,18 +268,22 @@ namespace EvmeFen
         /// <param name="sIpAdr"></param>
         public void RunInstallationThread(string sIpAdr)
         {
-            // Each call creates its own execution object for one address and routes its log
-            // reports through the shared worker's ProgressChanged.
-            CInstallationExecution oExecutionClass = new CInstallationExecution(sIpAdr, eInstallationType.InstallStandard, DataModelImageObject);
-            oExecutionClass.SetLoggingBackgroundworker(backgroundWorkerInstallation);
             try
             {
-                oExecutionClass.Run();
+                // Each call creates its own execution object for one address and routes its log
+                // reports through the shared worker's ProgressChanged.
+                CInstallationExecution oExecutionClass = new CInstallationExecution(sIpAdr, eInstallationType.InstallStandard, DataModelImageObject);
+                oExecutionClass.SetLoggingBackgroundworker(backgroundWorkerInstallation);
+                if(!oExecutionClass.Run())
+                {
+                    m_bInstallationFailed = true;
+                }
             }
             catch(Exception ex)
             {
                 // An exception from one device is logged as critical and shown, then the thread
-                // ends normally, so the task counts as completed.
+                // ends normally, so the task counts as completed; the run counts as failed.
+                m_bInstallationFailed = true;
                 string message = CLanguageString.Get(Strings.PrefixError) + "\n" + ex.Message;
                 CLogger.LogMessage(ELogSeverity.Critical, message);
                 CGuiHelper.ShowErrorMessagebox(this, message, true);
@@ -291,35 +298,30 @@ namespace EvmeFen
         /// <param name="e"></param>
         private void backgroundWorkerInstallation_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Result is set to true here; RunWorkerCompleted casts it to bool to decide whether
-            // the automatic exit starts.
-            e.Result = true;
+            // Result is set here from the installations of this run; RunWorkerCompleted casts it
+            // to bool to decide whether the automatic exit starts.
+            m_bInstallationFailed = false;
             int iDeviceCount = DataModelImageObject.GetCountOfRemoteDevices();
             // One task slot per device, sized by the device count reported by the data model.
             Task[] oTask = new Task[iDeviceCount];
+            int i = 0;
             foreach(stRemoteDevice oDevice in DataModelImageObject.GetListRemoteDevices())
             {
-                int i;
-                for(i = 0; i < oTask.Length; i++)
-                {
-                    oTask[i] = Task.Factory.StartNew(() => RunInstallationThread(oDevice.deviceIP.ToString()));
-                }
-
-                bool bAllDone = false;
-                int iWaitTsk = 0;
-                do
-                {
-                    bAllDone = true;
-                    iWaitTsk++;
-                    // The tasks are checked round-robin, one per second. With 3 devices, iWaitTsk
-                    // 1, 2, 3, 4 checks tasks 1, 2, 0, 1.
-                    bAllDone &= oTask[iWaitTsk % iDeviceCount].IsCompleted;
-
-                    Thread.Sleep(1000);
-                } while(!bAllDone);
+                // one task per device; all devices install at the same time
+                oTask[i++] = Task.Factory.StartNew(() => RunInstallationThread(oDevice.deviceIP.ToString()));
             }
 
-            metroGridProgressInformation.ClearSelection();
+            bool bAllDone = false;
+            do
+            {
+                // The tasks are checked once per second, until every one has completed.
+                bAllDone = oTask.All(oT => oT.IsCompleted);
+
+                Thread.Sleep(1000);
+            } while(!bAllDone);
+            e.Result = !m_bInstallationFailed;
+
+            metroGridProgressInformation.Invoke(new Action(metroGridProgressInformation.ClearSelection));
         }
 
         /// <summary>
@@ -408,7 +410,7 @@ namespace EvmeFen
                     }
                     else
                     {
-                        if(oReport.m_eInstallationState == eInstallationState.RemoteStartingNewComponent || oReport.m_eInstallationState == eInstallationState.InstallationFinished)
+                        if(oReport.m_eInstallationState == eInstallationState.RemoteStartingNewComponent)
                         {                            
                             SetStateText(oReport.m_sText);
                         }
@@ -486,7 +488,7 @@ namespace EvmeFen
             // the run is over.
             metroButtonExit.Visible = true;
             //exit automated after 5s when installation was a success
-            if((bool)e.Result && m_bAutomatedRemoteInstallation)
+            if(e.Error == null && (bool)e.Result && m_bAutomatedRemoteInstallation)
             {
                 // The timer fires every 1000 ms. With m_iExitTimeout at 5, ticks one to five show
                 // 5 down to 1, and the sixth tick exits, about 6 s after completion.

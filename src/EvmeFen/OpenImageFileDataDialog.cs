@@ -138,6 +138,7 @@ namespace EvmeFen
                 metroFilePathBox.Text = sImageFile;
                 OpenImageFileRoutine(sImageFile);
             }
+            openFileDialog.Dispose();
         }
 
         private void OpenImageFileRoutine(string sImageFile)
@@ -198,6 +199,9 @@ namespace EvmeFen
                         }
                         else if (dialogResult == DialogResult.Retry)
                         {
+                            // the rejected path does not stay if the new browse is cancelled
+                            metroFilePathBox.Text = string.Empty;
+                            metroFileNameBox.Text = string.Empty;
                             // call open file dialog again
                             OpenImageFileDialog(null, null);
                         }
@@ -219,6 +223,9 @@ namespace EvmeFen
                     }
                     else if (dialogResult == DialogResult.Retry)
                     {
+                        // the rejected path does not stay if the new browse is cancelled
+                        metroFilePathBox.Text = string.Empty;
+                        metroFileNameBox.Text = string.Empty;
                         // call open file dialog again
                         OpenImageFileDialog(null, null);
                     }
