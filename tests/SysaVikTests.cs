@@ -80,6 +80,18 @@ namespace Tests
         }
 
         [Fact]
+        public void InfoAndSettingsDialogsShowTheirCloseButton()
+        {
+            foreach (Form dialog in new Form[] { new CInfoDialog(), new CSettingsDialog() })
+                using (dialog)
+                {
+                    dialog.Show();
+                    Control close = TestSupport.Find<Control>(dialog, "metroButtonClose");
+                    Assert.True(dialog.ClientRectangle.Contains(close.Bounds), dialog.Name + ": " + close.Bounds + " outside " + dialog.ClientRectangle);
+                }
+        }
+
+        [Fact]
         public void TablePanelGeneratorBuildsRowsAndReadsCellsBack()
         {
             CTextBox hidden = new CTextBox(EGuiControlTypes.TextBoxGUID) { Visible = false };
@@ -108,6 +120,16 @@ namespace Tests
             CTable panel = new CTable();
             panel.AddToTable(table);
             Assert.Equal(7, panel.Controls.Count);
+
+            // one row under the given key; a hidden control gets no cell
+            generator.CreateHorizontalTableCells("Row", new Dictionary<string, CDataItem> { { "Name", new CDataItem("Name", "Viewer", "") }, { "Guid", new CDataItem("Guid", "yes", "") } });
+            Assert.Equal(new[] { 0, 1, 2, 4, 5 }, table["Row"].Select(c => c.Column));
+
+            // a read-only box keeps its text when Delete is picked from its menu
+            CTextBox readOnly = new CTextBox(EGuiControlTypes.TextBox, true) { Text = "fixed" };
+            readOnly.SelectAll();
+            readOnly.ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Name == "DeleteMenuItem").PerformClick();
+            Assert.Equal("fixed", readOnly.Text);
         }
 
         [Fact]
@@ -146,6 +168,16 @@ namespace Tests
             Assert.False(((CTagData)found.Tag).ValidState);
             tree.UpdateInvalidMark(found, true);
             Assert.Equal("PATH", found.Text);
+
+            // the node selected before is found below an ancestor with as many children as it has
+            tree.SelectedNode = root;
+            tree.SelectPreviousNode(new TreeNode("old", new[] { new TreeNode() }) { Tag = new CTagData { iIdx = 1, ActionsGuiElement = EActionsGuiElements.SelectParentTreeNodeEnvironmentVariable } });
+            Assert.Same(group, tree.SelectedNode);
+
+            // text dragged in from outside the tree is refused
+            DragEventArgs drag = new DragEventArgs(new DataObject(DataFormats.Text, "outside"), 0, 0, 0, DragDropEffects.All, DragDropEffects.Move);
+            typeof(CTreeView).GetMethod("OnTreeViewDragEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { null, drag });
+            Assert.Equal(DragDropEffects.None, drag.Effect);
         }
     }
 }

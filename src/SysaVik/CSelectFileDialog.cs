@@ -228,6 +228,7 @@ namespace SysaVik
                     MetroFramework.MetroMessageBox.Show(this, c_sSelectionNotValidError, c_sErrorHeadline, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }                 
             }
+            oSelectPath.Dispose();
         }
 
         /// <summary>

@@ -206,6 +206,7 @@ namespace SysaVik
           MetroFramework.MetroMessageBox.Show(this, c_sSelectionNotValidError, c_sErrorHeadline, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
       }
+      oBrowser.Dispose();
     }
 
     /// <summary>

@@ -147,9 +147,9 @@ namespace SysaVik
         List<object> oList = new List<object>();
         for (int i = 0; i < listBox.Items.Count; i++)
         {
-          // The listed name is lower-cased but the extension is not. A custom extension typed as
-          // ".PNG" is added, yet can never be removed.
-          if (listBox.Items[i].ToString().ToLower().EndsWith((sExtension)))
+          // Both the listed name and the extension are lower-cased, so a custom extension typed
+          // as ".PNG" is removed too.
+          if (listBox.Items[i].ToString().ToLower().EndsWith((sExtension.ToLower())))
           {
             // Matches are collected first and removed in a second pass, because removing inside
             // the index loop would shift the items and skip some.

@@ -215,7 +215,7 @@ namespace SysaVik
             // metroButtonClose
             // 
             this.metroButtonClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.metroButtonClose.Location = new System.Drawing.Point(535, 348);
+            this.metroButtonClose.Location = new System.Drawing.Point(535, 270);
             this.metroButtonClose.Name = "metroButtonClose";
             this.metroButtonClose.Size = new System.Drawing.Size(75, 23);
             this.metroButtonClose.Style = MetroFramework.MetroColorStyle.Blue;

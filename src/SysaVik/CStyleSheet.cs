@@ -15,7 +15,7 @@ namespace SysaVik
         /// <param name="eThemeStyle">MetroThemeStyle</param>
         public CStyleSheet(MetroFramework.MetroThemeStyle eThemeStyle = MetroFramework.MetroThemeStyle.OBTATO)
         {
-            // Both constructors leave Theme and ColorStyle at OBTATO. Other values only come
+            // The theme is the one given; ColorStyle stays at OBTATO. Other values only come
             // through the property setters.
             LoadStyleSheet(eThemeStyle);
         }
@@ -32,12 +32,12 @@ namespace SysaVik
 
         #region Private methods
         /// <summary>
-        /// Loads the default theme and color style.
+        /// Loads the given theme and the default color style.
         /// </summary>
         /// <param name="eThemeStyle">MetroThemeStyle</param>
         private void LoadStyleSheet(MetroFramework.MetroThemeStyle eThemeStyle)
         {
-            m_eMetroTheme = MetroFramework.MetroThemeStyle.OBTATO;
+            m_eMetroTheme = eThemeStyle;
             m_eMetroColorStyle = MetroFramework.MetroColorStyle.OBTATO;
         }
         #endregion

@@ -265,21 +265,20 @@ namespace SysaVik
             int iColumn = 0;
             bool bIsAdded = false;
 
-            string sTemporaryListID = string.Empty;
+            // The row is stored under the given key.
+            string sTemporaryListID = sKey;
             List<CTableCell> listAnalyzedCellElements = new List<CTableCell>();
 
             foreach (KeyValuePair<string, CDataItem> oKeyValuePair in oDataItems)
             {
                 List<Control> aoGuiElements = new List<Control>();
                 bIsAdded = false;
-                // Overwritten on every item, so the row is stored under the key of the last item
-                // enumerated.
-                sTemporaryListID = oKeyValuePair.Key;
                 if (ListGuiControls.TryGetValue(oKeyValuePair.Key, out aoGuiElements))
                 {
                     for (int iListIndex = 0; iListIndex < aoGuiElements.Count; iListIndex++)
                     {
                         CTableCell oCell = new CTableCell(iColumn, 60);
+                        bIsAdded = false;
                         if (aoGuiElements[iListIndex] is CLabel)
                         {
                             // The label shows the item's SpecifiedKey here.

@@ -177,6 +177,11 @@ namespace SysaVik
         /// <param name="oEventArgs">DeleteMenuItemClick EventArgs.</param>
         private void DeleteMenuItemClick(object oSender, EventArgs oEventArgs)
         {
+            // A read-only box keeps its text, as with Cut and Paste.
+            if (this.ReadOnly)
+            {
+                return;
+            }
             int iStart = this.SelectionStart;
             int iLength = this.SelectionLength;
             // Remove with a zero length leaves the text unchanged. Assigning Text resets the

@@ -24,7 +24,8 @@ namespace SysaVik
 
         /// <summary>
         /// Both are set during a drag and read by TreeViewDragDropConsumer handlers through
-        /// TreeNodeToBeDeleted and TreeDropNode. They keep their last values after the drop.
+        /// TreeNodeToBeDeleted and TreeDropNode. The dragged node is cleared when the drag ends;
+        /// the drop node keeps its last value.
         /// </summary>
         private TreeNode m_oNodeToBeDeleted = null;
         private TreeNode m_oDropNode = null;
@@ -124,6 +125,7 @@ namespace SysaVik
             // DoDragDrop blocks until the drop or cancel ends, so OnTreeViewDragDrop runs while
             // this call is still in progress.
             DoDragDrop(sFileName, DragDropEffects.Copy | DragDropEffects.Move);
+            m_oNodeToBeDeleted = null;
         }
 
         /// <summary>
@@ -134,9 +136,9 @@ namespace SysaVik
         /// <param name="oEventArgs">DragEventArgs</param>
         private void OnTreeViewDragEnter(object oSender, DragEventArgs oEventArgs)
         {
-            // Any text drag gets Move, including text dragged in from outside this tree.
-            // Everything else is refused.
-            if (oEventArgs.Data.GetDataPresent(DataFormats.Text))
+            // A text drag of a node of this tree gets Move. Everything else, text dragged in from
+            // outside included, is refused.
+            if (m_oNodeToBeDeleted != null && oEventArgs.Data.GetDataPresent(DataFormats.Text))
                 oEventArgs.Effect = DragDropEffects.Move;
             else
                 oEventArgs.Effect = DragDropEffects.None;
@@ -169,8 +171,8 @@ namespace SysaVik
                 // The consumer is raised only when a node is under the cursor, it is not the
                 // dragged node itself, the dragged node is not the first root node, and the target
                 // is not a direct child of the dragged node. Only direct children are checked, so
-                // deeper descendants still pass. This line requires at least one root node, and
-                // m_oNodeToBeDeleted must have been set by an ItemDrag.
+                // deeper descendants still pass. This line requires at least one root node; only
+                // a drag that started in this tree is accepted, so m_oNodeToBeDeleted is set.
                 TreeViewDragDropConsumer?.Invoke(this, oEventArgs);
             }
         }
@@ -313,23 +315,19 @@ namespace SysaVik
         {
             Boolean bIsSelected = false;
             Boolean bHasEqualCount = false;
-            // If the child count equals that of the previous node, this node itself is checked and
-            // its children are not searched. A node whose child count differs is searched through
-            // its children first.
+            // The children are searched first. If the child count equals that of the previous
+            // node, this node itself is checked as well.
             if (oCurrentTreeNode.Nodes.Count > 0)
             {
                 if (oCurrentTreeNode.Nodes.Count == oPreviousSelectedNode.Nodes.Count)
                 {
                     bHasEqualCount = true;
                 }
-                else
+                foreach (TreeNode oChildTreeNode in oCurrentTreeNode.Nodes)
                 {
-                    foreach (TreeNode oChildTreeNode in oCurrentTreeNode.Nodes)
-                    {
-                        bIsSelected = GetAndSelectNode(oChildTreeNode, oPreviousSelectedNode);
-                        if (bIsSelected)
-                            break;
-                    }
+                    bIsSelected = GetAndSelectNode(oChildTreeNode, oPreviousSelectedNode);
+                    if (bIsSelected)
+                        break;
                 }
             }
             // if the nodes are not found in the Children, get the owner node
