@@ -28,6 +28,18 @@ namespace Tests
                 Assert.Equal(Color.FromArgb(200, 201, 202), MetroPaint.ForeColor.Label.Normal(MetroThemeStyle.OBTATO));
                 Assert.Equal(Color.FromArgb(90, 1, 2), CustomTheme.MessageBox_Error_BackColor);
                 Assert.Equal("010,020,030;200,201,202;090,001,002", parser.ColorValuesListing);
+
+                // a table with a slot for a further theme name, left unfilled, still gives the filled colours
+                MetroDefaults.ColorArray[] aFilled = MetroDefaults.ColorArrays.m_ColorArrays;
+                MetroDefaults.ColorArrays.m_ColorArrays = new[] { aFilled[0], new MetroDefaults.ColorArray() };
+                try
+                {
+                    Assert.Equal(Color.FromArgb(10, 20, 30), MetroPaint.BackColor.Form(MetroThemeStyle.OBTATO));
+                }
+                finally
+                {
+                    MetroDefaults.ColorArrays.m_ColorArrays = aFilled;
+                }
             }
             finally
             {

@@ -202,17 +202,20 @@ namespace MetroFramework
             }
 
             /// <summary>
-            /// Scans every slot, and the last slot whose Style matches wins. If nothing matches,
+            /// Scans the slots, and the first slot whose Style matches wins. If nothing matches,
             /// the result is an all-Empty ColorArray. Unfilled slots are default structs whose
-            /// Style is the enum's zero value, so they take part in the match. The caller receives
-            /// a copy, so changing it leaves the table as it is.
+            /// Style is the enum's zero value; they come after slot 0, so they never override it.
+            /// The caller receives a copy, so changing it leaves the table as it is.
             /// </summary>
             public static void GetColor(MetroThemeStyle style, out ColorArray retColorArray)
             {
                 retColorArray = new ColorArray();
                 foreach (var item in m_ColorArrays)
                     if (item.Style == style)
+                    {
                         retColorArray = item;
+                        break;
+                    }
             }
         }
         
