@@ -144,8 +144,9 @@ namespace EvmeFen
             {
                 // Cell index 2 is columnIP, following the column order in the designer. Reordering
                 // the columns breaks this match. If several rows share the IP, all of them are
-                // selected and the last one's index is returned.
-                if(((DataGridViewRow)row).Cells[2].Value.ToString() == m_sCurrentDeviceIP)
+                // selected and the last one's index is returned. A row still being added has no
+                // value yet.
+                if(((DataGridViewRow)row).Cells[2].Value?.ToString() == m_sCurrentDeviceIP)
                 {
                     ((DataGridViewRow)row).Selected = true;
                     iRowOfCurrentDevice = ((DataGridViewRow)row).Index;
