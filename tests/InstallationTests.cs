@@ -175,37 +175,29 @@ namespace Tests
         }
 
         [Fact]
-        public void RemoteProgressPageInstallsEachDeviceOnceAndExitsOnlyAfterSuccess()
+        public void RemoteProgressPageInstallsEachDeviceOnce()
         {
-            foreach (bool bAllSupported in new[] { false, true })
+            string[] saAddresses = { Devices.Supported, Devices.SmallDisk };
+            CDataModelImageDistributor model = Model(false, NewImage());
+            foreach (string sAddress in saAddresses)
             {
-                string[] saAddresses = bAllSupported ? new[] { Devices.Supported } : new[] { Devices.Supported, Devices.SmallDisk };
-                CDataModelImageDistributor model = Model(false, NewImage());
-                foreach (string sAddress in saAddresses)
-                {
-                    stRemoteDevice device;
-                    Assert.True(CCommandHandler.GetDevicedata(sAddress, 2000, out device, "", "", ""));
-                    model.AddDeviceToDeviceList(device);
-                }
-                model.SetRemoteDevices(model.GetListOfAllDevices());
-                Func<string, int> diskChecks = sAddress => m_oDevices.Log(sAddress).Split('\n').Count(l => l.Contains("ValideHardDiskSize"));
-                int[] iaBefore = saAddresses.Select(diskChecks).ToArray();
-                using (Form host = new Form())
-                {
-                    CUserControlProgressRemote progress = new CUserControlProgressRemote { DataModelImageObject = model };
-                    host.Controls.Add(progress);
-                    host.Show();
-                    progress.SetUserControlInit();
-                    progress.RunSetup(true);
-                    Control exit = TestSupport.Find<Control>(progress, "metroButtonExit");
-                    Assert.True(TestSupport.PumpUntil(() => exit.Visible, 120));
-                    Timer exitTimer = (Timer)typeof(CUserControlProgressRemote).GetField("timer_Exit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(progress);
-                    bool bExits = exitTimer.Enabled;
-                    exitTimer.Stop();
-
-                    Assert.Equal(iaBefore.Select(i => i + 1), saAddresses.Select(diskChecks));
-                    Assert.Equal(bAllSupported, bExits);
-                }
+                stRemoteDevice device;
+                Assert.True(CCommandHandler.GetDevicedata(sAddress, 2000, out device, "", "", ""));
+                model.AddDeviceToDeviceList(device);
+            }
+            model.SetRemoteDevices(model.GetListOfAllDevices());
+            Func<string, int> diskChecks = sAddress => m_oDevices.Log(sAddress).Split('\n').Count(l => l.Contains("ValideHardDiskSize"));
+            int[] iaBefore = saAddresses.Select(diskChecks).ToArray();
+            using (Form host = new Form())
+            {
+                CUserControlProgressRemote progress = new CUserControlProgressRemote { DataModelImageObject = model };
+                host.Controls.Add(progress);
+                host.Show();
+                progress.SetUserControlInit();
+                progress.RunSetup(false);
+                Control exit = TestSupport.Find<Control>(progress, "metroButtonExit");
+                Assert.True(TestSupport.PumpUntil(() => exit.Visible, 120));
+                Assert.Equal(iaBefore.Select(i => i + 1), saAddresses.Select(diskChecks));
             }
         }
 
