@@ -265,8 +265,6 @@ namespace SysaVik
             int iColumn = 0;
             bool bIsAdded = false;
 
-            // The row is stored under the given key.
-            string sTemporaryListID = sKey;
             List<CTableCell> listAnalyzedCellElements = new List<CTableCell>();
 
             foreach (KeyValuePair<string, CDataItem> oKeyValuePair in oDataItems)
@@ -311,10 +309,10 @@ namespace SysaVik
                 }
             }
 
-            // Adds the row to the table.
+            // Adds the row to the table, under the given key.
             if (listAnalyzedCellElements.Count > 0)
             {
-                m_cTableEntries.Add(sTemporaryListID, listAnalyzedCellElements);
+                m_cTableEntries.Add(sKey, listAnalyzedCellElements);
             }
         }
 
