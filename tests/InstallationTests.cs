@@ -58,6 +58,18 @@ namespace Tests
             }
         }
 
+        /// <summary> probes the devices as the Remote page does and selects all of them </summary>
+        private static void SelectDevices(CDataModelImageDistributor model, params string[] saAddresses)
+        {
+            foreach (string sAddress in saAddresses)
+            {
+                stRemoteDevice device;
+                Assert.True(CCommandHandler.GetDevicedata(sAddress, 2000, out device, "", "", ""));
+                model.AddDeviceToDeviceList(device);
+            }
+            model.SetRemoteDevices(model.GetListOfAllDevices());
+        }
+
         private string WaitForDeviceLog(string sAddress, string sText)
         {
             TestSupport.PumpUntil(() => m_oDevices.Log(sAddress).Contains(sText), 10);
@@ -141,13 +153,7 @@ namespace Tests
         public void ProgressPageRunMarksEachDeviceAndShowsTheLog()
         {
             CDataModelImageDistributor model = Model(false, NewImage());
-            foreach (string sAddress in new[] { Devices.Supported, Devices.Old })
-            {
-                stRemoteDevice device;
-                Assert.True(CCommandHandler.GetDevicedata(sAddress, 2000, out device, "", "", ""));
-                model.AddDeviceToDeviceList(device);
-            }
-            model.SetRemoteDevices(model.GetListOfAllDevices());
+            SelectDevices(model, Devices.Supported, Devices.Old);
             using (Form host = new Form())
             {
                 CUserControlProgress progress = new CUserControlProgress { DataModelImageObject = model };
@@ -179,13 +185,7 @@ namespace Tests
         {
             string[] saAddresses = { Devices.Supported, Devices.SmallDisk };
             CDataModelImageDistributor model = Model(false, NewImage());
-            foreach (string sAddress in saAddresses)
-            {
-                stRemoteDevice device;
-                Assert.True(CCommandHandler.GetDevicedata(sAddress, 2000, out device, "", "", ""));
-                model.AddDeviceToDeviceList(device);
-            }
-            model.SetRemoteDevices(model.GetListOfAllDevices());
+            SelectDevices(model, saAddresses);
             Func<string, int> diskChecks = sAddress => m_oDevices.Log(sAddress).Split('\n').Count(l => l.Contains("ValideHardDiskSize"));
             int[] iaBefore = saAddresses.Select(diskChecks).ToArray();
             using (Form host = new Form())
