@@ -18,22 +18,22 @@ namespace AlveFen
                     // divisions below from dividing by zero.
                     if (pixelColorOrig.R != 0 && pixelColorOrig.G != 0 && pixelColorOrig.B != 0)
                     {
-                        Color colorByTeme = CustomTheme.Element_BorderColor_Selected;
+                        Color colorByTheme = CustomTheme.Element_BorderColor_Selected;
                         // Each channel becomes reference / original × theme channel. For example,
                         // R=51 keeps the theme's red unchanged and R=102 halves it. Results above
                         // 255 are clamped, and alpha is kept.
-                        double rr = 51d / (double)pixelColorOrig.R;
-                        double gg = 204d / (double)pixelColorOrig.G;
-                        double bb = 255d / (double)pixelColorOrig.B;
-                        int rInt = (int)(rr * colorByTeme.R);
-                        int gInt = (int)(gg * colorByTeme.G);
-                        int bInt = (int)(bb * colorByTeme.B);
+                        double rr = 51d / pixelColorOrig.R;
+                        double gg = 204d / pixelColorOrig.G;
+                        double bb = 255d / pixelColorOrig.B;
+                        int rInt = (int)(rr * colorByTheme.R);
+                        int gInt = (int)(gg * colorByTheme.G);
+                        int bInt = (int)(bb * colorByTheme.B);
 
                         if (rInt > 255) rInt = 255;
                         if (gInt > 255) gInt = 255;
                         if (bInt > 255) bInt = 255;
 
-                        Color newColor = Color.FromArgb((int)pixelColorOrig.A, rInt, gInt, bInt);
+                        Color newColor = Color.FromArgb(pixelColorOrig.A, rInt, gInt, bInt);
                         bmp.SetPixel(i, j, newColor);
                     }
                 }

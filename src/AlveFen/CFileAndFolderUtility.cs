@@ -79,9 +79,7 @@ namespace AlveFen
                 string sEnvironmentVariable = sPath;
                 if (ExtractEnvironmentVariable(ref sEnvironmentVariable))
                 {
-                    string sPre = string.Empty;
-                    sPre = Environment.ExpandEnvironmentVariables(sEnvironmentVariable);
-                    sPath = sPath.Replace(sEnvironmentVariable, sPre);
+                    sPath = sPath.Replace(sEnvironmentVariable, Environment.ExpandEnvironmentVariables(sEnvironmentVariable));
                     // An expanded variable that ends in a backslash would otherwise give a doubled
                     // separator. Every double backslash is collapsed, but a leading "\\" of a
                     // network path is kept.

@@ -93,7 +93,7 @@ namespace AlveFen
             bool bFound = false;
             for (int iIndex = 0; !bFound && iIndex < m_ListOperatingSystems.Count; iIndex++)
             {
-                if (m_ListOperatingSystems[iIndex].ToString() == sItem)
+                if (m_ListOperatingSystems[iIndex] == sItem)
                 {
                     bFound = true;
                     iPosition = iIndex;
@@ -116,7 +116,7 @@ namespace AlveFen
             string sValue = string.Empty;
             if (iSelectedIndex >= 0 && iSelectedIndex < m_ListOperatingSystems.Count)
             {
-                sValue = m_ListOperatingSystems[iSelectedIndex].ToString();
+                sValue = m_ListOperatingSystems[iSelectedIndex];
             }
             return sValue;
         }

@@ -120,14 +120,14 @@ namespace AlveFen
             return bStatus;
         }
 
-        public bool GetListData(string sSource, char sSeparator, out List<string> oListData)
+        public bool GetListData(string sSource, char chSeparator, out List<string> oListData)
         {
             bool bStatus = false;
             oListData = null;
             if (sSource.Length > 0)
             {
                 // Empty pieces are dropped, so "a;;b" gives two items.
-                oListData = sSource.Split(new char[] {sSeparator}, StringSplitOptions.RemoveEmptyEntries).ToList();
+                oListData = sSource.Split(new char[] {chSeparator}, StringSplitOptions.RemoveEmptyEntries).ToList();
                 bStatus = true;
             }
             return bStatus;

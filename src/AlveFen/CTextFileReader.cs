@@ -89,7 +89,6 @@ namespace AlveFen
         /// </summary>
         public bool ReadNextLine(out string cLine)
         {
-            bool bState = false;
             bool bIsLineValid = false;
             bool bLineRead = false;
             string cValue = String.Empty;
@@ -99,7 +98,7 @@ namespace AlveFen
             {
                 do
                 {
-                    bLineRead = bState = ReadLine(ref cBuffer);
+                    bLineRead = ReadLine(ref cBuffer);
                     if (bLineRead)
                     {
                         if (cBuffer.Length > 0)
@@ -110,7 +109,6 @@ namespace AlveFen
                                 if (cValue.Length > 0)
                                 {
                                     bIsLineValid = true;
-                                    bState = true;
                                 } // >0
                             } // endif CTextFileReader.TextFileReaderComment
                         }
