@@ -32,7 +32,7 @@ namespace EvmeFen
 		/// </summary>
 		private int m_iThreadsFinished = 0;
 
-		private DialogTextbox diag = null;
+		private DialogTextbox m_oLogDialog = null;
 
 		private const int c_iProgressFailure = 1;
 
@@ -260,36 +260,36 @@ namespace EvmeFen
 
 		public void AddDevicesToGridBeforeInstallation()
 		{
-			foreach (stRemoteDevice listRemoteDevice in base.DataModelImageObject.GetListRemoteDevices())
+			foreach (stRemoteDevice oRemoteDevice in base.DataModelImageObject.GetListRemoteDevices())
 			{
-				string str = CLanguageString.Get(Strings.Remote_Progress_Online);
-				Bitmap bitmap = AlveFen.CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.RemoteStateWait);
+				string sState = CLanguageString.Get(Strings.Remote_Progress_Online);
+				Bitmap bmpState = AlveFen.CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.RemoteStateWait);
 				// Unsupported devices get the skipped icon and text instead of the waiting state;
 				// they receive no installation task.
-				if (!listRemoteDevice.bIsServiceSupported)
+				if (!oRemoteDevice.bIsServiceSupported)
 				{
-					bitmap = AlveFen.CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.RemoteStateSkipped);
-					str = CLanguageString.Get(Strings.ServiceNotSupported);
+					bmpState = AlveFen.CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.RemoteStateSkipped);
+					sState = CLanguageString.Get(Strings.ServiceNotSupported);
 				}
-				this.metroGridProgressInformation.Rows.Add(new object[] { bitmap, listRemoteDevice.deviceIP.ToString(), listRemoteDevice.sDevicename, listRemoteDevice.sDeviceSerial, str });
+				this.metroGridProgressInformation.Rows.Add(new object[] { bmpState, oRemoteDevice.deviceIP.ToString(), oRemoteDevice.sDevicename, oRemoteDevice.sDeviceSerial, sState });
 			}
 		}
 
 		/// <summary>
 		/// Assumes grid rows are in the same order as the device list, as
-		/// AddDevicesToGridBeforeInstallation builds them. Row num pairs with the num-th device.
+		/// AddDevicesToGridBeforeInstallation builds them. Row iRow pairs with the iRow-th device.
 		/// Cell 4 is the state column.
 		/// </summary>
 		public void AddReportToGridDuringInstallation(CInstallationReportItem oReportDevice)
 		{
-			int num = 0;
-			foreach (stRemoteDevice listRemoteDevice in base.DataModelImageObject.GetListRemoteDevices())
+			int iRow = 0;
+			foreach (stRemoteDevice oRemoteDevice in base.DataModelImageObject.GetListRemoteDevices())
 			{
-				if (listRemoteDevice.deviceIP.ToString().Equals(oReportDevice.m_sDevice))
+				if (oRemoteDevice.deviceIP.ToString().Equals(oReportDevice.m_sDevice))
 				{
-					this.metroGridProgressInformation.Rows[num].Cells[4].Value = oReportDevice.m_sText;
+					this.metroGridProgressInformation.Rows[iRow].Cells[4].Value = oReportDevice.m_sText;
 				}
-				num++;
+				iRow++;
 			}
 		}
 
@@ -298,23 +298,23 @@ namespace EvmeFen
 			// The grid is rebuilt from the device list, so states written during the run are
 			// replaced by the final success or fail text.
 			this.metroGridProgressInformation.Rows.Clear();
-			foreach (stRemoteDevice listRemoteDevice in base.DataModelImageObject.GetListRemoteDevices())
+			foreach (stRemoteDevice oRemoteDevice in base.DataModelImageObject.GetListRemoteDevices())
 			{
 				// Any device not marked successful clears AreAllInstallationsSuccesfullyClosed.
 				// This includes unsupported devices, whose icon and text are then replaced by the
 				// skipped state.
-				string str = (listRemoteDevice.bSuccesInstallation ? CLanguageString.Get(Strings.SuccessMsg) : CLanguageString.Get(Strings.FailMsg));
-				Bitmap bitmap = (listRemoteDevice.bSuccesInstallation ? AlveFen.CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Success) : AlveFen.CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Failed));
-				if (!listRemoteDevice.bSuccesInstallation)
+				string sState = (oRemoteDevice.bSuccesInstallation ? CLanguageString.Get(Strings.SuccessMsg) : CLanguageString.Get(Strings.FailMsg));
+				Bitmap bmpState = (oRemoteDevice.bSuccesInstallation ? AlveFen.CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Success) : AlveFen.CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Failed));
+				if (!oRemoteDevice.bSuccesInstallation)
 				{
 					base.DataModelImageObject.AreAllInstallationsSuccesfullyClosed = false;
 				}
-				if (!listRemoteDevice.bIsServiceSupported)
+				if (!oRemoteDevice.bIsServiceSupported)
 				{
-					bitmap = AlveFen.CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.RemoteStateSkipped);
-					str = CLanguageString.Get(Strings.ServiceNotSupported);
+					bmpState = AlveFen.CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.RemoteStateSkipped);
+					sState = CLanguageString.Get(Strings.ServiceNotSupported);
 				}
-				this.metroGridProgressInformation.Rows.Add(new object[] { bitmap, listRemoteDevice.deviceIP.ToString(), listRemoteDevice.sDevicename, listRemoteDevice.sDeviceSerial, str });
+				this.metroGridProgressInformation.Rows.Add(new object[] { bmpState, oRemoteDevice.deviceIP.ToString(), oRemoteDevice.sDevicename, oRemoteDevice.sDeviceSerial, sState });
 			}
 			this.metroGridProgressInformation.ClearSelection();
 		}
@@ -430,18 +430,17 @@ namespace EvmeFen
 		{
 			try
 			{
-				CInstallationExecution cInstallationExecution = new CInstallationExecution(sIpAdr, eInstallationType.InstallStandard, base.DataModelImageObject);
-				cInstallationExecution.SetLoggingBackgroundworker(this.backgroundWorkerInstallation);
-				if (cInstallationExecution.Run())
+				CInstallationExecution oInstallationExecution = new CInstallationExecution(sIpAdr, eInstallationType.InstallStandard, base.DataModelImageObject);
+				oInstallationExecution.SetLoggingBackgroundworker(this.backgroundWorkerInstallation);
+				if (oInstallationExecution.Run())
 				{
-					List<stRemoteDevice> listRemoteDevices = base.DataModelImageObject.GetListRemoteDevices();
-					foreach (stRemoteDevice listRemoteDevice in listRemoteDevices)
+					foreach (stRemoteDevice oRemoteDevice in base.DataModelImageObject.GetListRemoteDevices())
 					{
-						if (listRemoteDevice.deviceIP.ToString() != sIpAdr)
+						if (oRemoteDevice.deviceIP.ToString() != sIpAdr)
 						{
 							continue;
 						}
-						listRemoteDevice.bSuccesInstallation = true;
+						oRemoteDevice.bSuccesInstallation = true;
 						break;
 					}
 				}
@@ -450,9 +449,9 @@ namespace EvmeFen
 			{
 				// An exception is reported with an empty device name, then logged as critical. The
 				// thread still counts as finished.
-				this.backgroundWorkerInstallation.ReportProgress(1, string.Format(CLanguageString.Get(Strings.Remote_Progress_Installation_Failure), sIpAdr, ""));
-				string str = CLanguageString.Get(Strings.PrefixError) + Environment.NewLine + exception.Message;
-				AlveFen.CLogger.LogMessage(AlveFen.CLogger.ELogSeverity.Critical, str);
+				this.backgroundWorkerInstallation.ReportProgress(c_iProgressFailure, string.Format(CLanguageString.Get(Strings.Remote_Progress_Installation_Failure), sIpAdr, ""));
+				string sMessage = CLanguageString.Get(Strings.PrefixError) + Environment.NewLine + exception.Message;
+				AlveFen.CLogger.LogMessage(AlveFen.CLogger.ELogSeverity.Critical, sMessage);
 			}
 			Thread.Sleep(1);
 			Interlocked.Increment(ref this.m_iThreadsFinished);
@@ -467,14 +466,14 @@ namespace EvmeFen
 		{
 			if (this.GetCurrentDeviceRowAndSelect() < this.DataModelImageObject.GetListRemoteDevices().Count)
 			{
-				string str = string.Format(CLanguageString.Get(Strings.Remote_Progress_Error_InstFailedOnDevice), this.m_sCurrentDeviceIP);
+				string sCurrentDevice = string.Format(CLanguageString.Get(Strings.Remote_Progress_Error_InstFailedOnDevice), this.m_sCurrentDeviceIP);
 				if (this.GetCurrentDeviceRowAndSelect() >= this.DataModelImageObject.GetListRemoteDevices().Count - 1)
 				{
-					MetroFramework.MetroMessageBox.Show(this, str, CLanguageString.Get(Strings.Messagebox_Fatal), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MetroFramework.MetroMessageBox.Show(this, sCurrentDevice, CLanguageString.Get(Strings.Messagebox_Fatal), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 				else
 				{
-					DialogResult dialogResult = MetroFramework.MetroMessageBox.Show(this, string.Concat(str, " ", CLanguageString.Get(Strings.Remote_Progress_Error_Continue)), CLanguageString.Get(Strings.Messagebox_Fatal), MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
+					MetroFramework.MetroMessageBox.Show(this, string.Concat(sCurrentDevice, " ", CLanguageString.Get(Strings.Remote_Progress_Error_Continue)), CLanguageString.Get(Strings.Messagebox_Fatal), MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
 				}
 			}
 			else
@@ -495,7 +494,7 @@ namespace EvmeFen
 			// The lock must be set before the report goes out. Otherwise the UI could clear it
 			// first, and this thread would then wait forever.
 			Interlocked.Exchange(ref this.m_iWaitLockBackgroundworkerThread, 1L);
-			this.backgroundWorkerInstallation.ReportProgress(1, string.Format(CLanguageString.Get(Strings.Remote_Progress_Installation_Failure), sIp, sDevicename));
+			this.backgroundWorkerInstallation.ReportProgress(c_iProgressFailure, string.Format(CLanguageString.Get(Strings.Remote_Progress_Installation_Failure), sIp, sDevicename));
 			// CompareExchange with 0 and 0 never changes the value; it is used only as an atomic
 			// read of the lock. The check repeats every 10 ms.
 			while (Interlocked.CompareExchange(ref this.m_iWaitLockBackgroundworkerThread, 0L, 0L) != 0)
@@ -510,11 +509,11 @@ namespace EvmeFen
 			// the outcome.
 			e.Result = true;
 			int countOfRemoteDevicesWithValidService = this.DataModelImageObject.GetCountOfRemoteDevicesWithValidService();
-			Task[] taskArray = new Task[countOfRemoteDevicesWithValidService];
-			int num = 0;
-			foreach (stRemoteDevice listRemoteDevice in this.DataModelImageObject.GetListRemoteDevices())
+			Task[] oTasks = new Task[countOfRemoteDevicesWithValidService];
+			int iTask = 0;
+			foreach (stRemoteDevice oRemoteDevice in this.DataModelImageObject.GetListRemoteDevices())
 			{
-				if (!listRemoteDevice.bIsServiceSupported)
+				if (!oRemoteDevice.bIsServiceSupported)
 				{
 					continue;
 				}
@@ -522,31 +521,31 @@ namespace EvmeFen
 				// on its own address. Only devices with a supported service get a task; the array
 				// is sized from the count of such devices, so the two filters must stay in
 				// agreement.
-				taskArray[num] = Task.Factory.StartNew(() => this.RunInstallationThread(listRemoteDevice.deviceIP.ToString()));
-				num++;
+				oTasks[iTask] = Task.Factory.StartNew(() => this.RunInstallationThread(oRemoteDevice.deviceIP.ToString()));
+				iTask++;
 			}
-			bool iThreadsFinished = false;
+			bool bThreadsFinished = false;
 			// The poll runs at most 1200 times with 1000 ms between checks, so the worker waits
 			// about 20 minutes at most. After that DoWork returns and RunWorkerCompleted fires
 			// even if some tasks are still running.
-			int num1 = 1200;
-			int num2 = 0;
+			int iMaxPolls = 1200;
+			int iPolls = 0;
 			do
 			{
-				iThreadsFinished = true;
+				bThreadsFinished = true;
 				// The scan stops at the first unfinished task. The loop ends only when every task
 				// reports IsCompleted.
-				for (int i = 0; i < countOfRemoteDevicesWithValidService && iThreadsFinished; i++)
+				for (int i = 0; i < countOfRemoteDevicesWithValidService && bThreadsFinished; i++)
 				{
-					iThreadsFinished = taskArray[i].IsCompleted;
+					bThreadsFinished = oTasks[i].IsCompleted;
 				}
-				if (!iThreadsFinished)
+				if (!bThreadsFinished)
 				{
 					Thread.Sleep(1000);
-					num2++;
+					iPolls++;
 				}
 			}
-			while (!iThreadsFinished && num2 < num1);
+			while (!bThreadsFinished && iPolls < iMaxPolls);
 		}
 
 		private void backgroundWorkerInstallation_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -554,28 +553,27 @@ namespace EvmeFen
 			// The count comes from m_iThreadsFinished, which the installation tasks increment. The
 			// total counts all devices, including skipped ones.
 			this.metroLabelProgressState.Text = string.Format(CLanguageString.Get(Strings.Progress_Progress), this.m_iThreadsFinished, base.DataModelImageObject.GetCountOfRemoteDevices());
-			CInstallationReportItem userState = e.UserState as CInstallationReportItem;
+			CInstallationReportItem oReport = e.UserState as CInstallationReportItem;
 			// The state is matched by its enum name as a string, so renaming these members breaks
 			// these checks silently.
-			if (userState != null && userState.m_eInstallationState.ToString() == "ReportingTransferState")
+			if (oReport != null && oReport.m_eInstallationState.ToString() == "ReportingTransferState")
 			{
-				this.AddReportToGridDuringInstallation(userState);
+				this.AddReportToGridDuringInstallation(oReport);
 				return;
 			}
-			if (userState != null && userState.m_eInstallationState.ToString() == "AbortingInstallation")
+			if (oReport != null && oReport.m_eInstallationState.ToString() == "AbortingInstallation")
 			{
-				this.AddReportToGridDuringInstallation(userState);
-				this.m_sCurrentDeviceIP = userState.m_sDevice;
-				List<string> strs = this.m_lLog;
+				this.AddReportToGridDuringInstallation(oReport);
+				this.m_sCurrentDeviceIP = oReport.m_sDevice;
 				// Produces a line like "(14:02:33) <device> Component:X <text>", followed by the
 				// connection lost note. The component part is left out when it is empty.
-				string[] str = new string[] { "(", DateTime.Now.ToString("HH:mm:ss"), ") ", userState.m_sDevice, (!string.IsNullOrEmpty(userState.m_sComponent) ? string.Concat(" Component:", userState.m_sComponent) : ""), " ", userState.m_sText };
-				strs.Add(string.Concat(string.Concat(str), ". ", CLanguageString.Get(Strings.ConnectionLostMsg)));
+				string[] saLogLine = new string[] { "(", DateTime.Now.ToString("HH:mm:ss"), ") ", oReport.m_sDevice, (!string.IsNullOrEmpty(oReport.m_sComponent) ? string.Concat(" Component:", oReport.m_sComponent) : ""), " ", oReport.m_sText };
+				this.m_lLog.Add(string.Concat(string.Concat(saLogLine), ". ", CLanguageString.Get(Strings.ConnectionLostMsg)));
 				this.UpdateTheLog();
-				this.SetStateIconFromReport(userState);
-				if (userState.m_bCriticalError)
+				this.SetStateIconFromReport(oReport);
+				if (oReport.m_bCriticalError)
 				{
-					this.SetStateText(userState.m_sText);
+					this.SetStateText(oReport.m_sText);
 					this.HandleInstallationFailure();
 					return;
 				}
@@ -584,35 +582,34 @@ namespace EvmeFen
 			{
 				// A report without a CInstallationReportItem is taken as a lost connection and
 				// shown as an error box.
-				if (userState != null)
+				if (oReport != null)
 				{
-					this.m_sCurrentDeviceIP = userState.m_sDevice;
-					List<string> strs1 = this.m_lLog;
-					string[] str1 = new string[] { "(", DateTime.Now.ToString("HH:mm:ss"), ") ", userState.m_sDevice, (!string.IsNullOrEmpty(userState.m_sComponent) ? string.Concat(" Component:", userState.m_sComponent) : ""), " ", userState.m_sText };
-					strs1.Add(string.Concat(str1));
+					this.m_sCurrentDeviceIP = oReport.m_sDevice;
+					string[] saLogLine = new string[] { "(", DateTime.Now.ToString("HH:mm:ss"), ") ", oReport.m_sDevice, (!string.IsNullOrEmpty(oReport.m_sComponent) ? string.Concat(" Component:", oReport.m_sComponent) : ""), " ", oReport.m_sText };
+					this.m_lLog.Add(string.Concat(saLogLine));
 					this.UpdateTheLog();
-					this.SetStateIconFromReport(userState);
-					if (userState.m_bCriticalError)
+					this.SetStateIconFromReport(oReport);
+					if (oReport.m_bCriticalError)
 					{
-						this.SetStateText(userState.m_sText);
+						this.SetStateText(oReport.m_sText);
 						this.HandleInstallationFailure();
 						return;
 					}
 					// Non-critical states other than these three only update the log and the icon;
 					// the state text stays as it was.
-					if (userState.m_eInstallationState == eInstallationState.RemoteConnectionLost)
+					if (oReport.m_eInstallationState == eInstallationState.RemoteConnectionLost)
 					{
 						this.SetStateText(CLanguageString.Get(Strings.Remote_Progress_Update_Connectionloss_State));
 						return;
 					}
-					if (userState.m_eInstallationState == eInstallationState.RemoteStartingNewComponent)
+					if (oReport.m_eInstallationState == eInstallationState.RemoteStartingNewComponent)
 					{
-						this.SetStateText(userState.m_sText);
+						this.SetStateText(oReport.m_sText);
 						return;
 					}
-					else if (userState.m_eInstallationState == eInstallationState.InstallationFinished)
+					else if (oReport.m_eInstallationState == eInstallationState.InstallationFinished)
 					{
-						this.SetStateText(userState.m_sText);
+						this.SetStateText(oReport.m_sText);
 						return;
 					}
 				}
@@ -1047,8 +1044,8 @@ namespace EvmeFen
 
 		private void ShowDialogRun()
 		{
-			this.diag = new DialogTextbox();
-			this.diag.ShowLogDialog(this.m_lLog);
+			this.m_oLogDialog = new DialogTextbox();
+			this.m_oLogDialog.ShowLogDialog(this.m_lLog);
 		}
 
 		private void UpdateTheLog()
@@ -1056,9 +1053,9 @@ namespace EvmeFen
 			// Invoke runs on the control's thread and blocks the caller until it is done. The
 			// dialog receives the whole log list each time.
 			base.Invoke(new Action(() => {
-				if (this.diag != null)
+				if (this.m_oLogDialog != null)
 				{
-					this.diag.UpdateTextBox(this.m_lLog);
+					this.m_oLogDialog.UpdateTextBox(this.m_lLog);
 				}
 			}));
 		}

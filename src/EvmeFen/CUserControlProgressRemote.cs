@@ -140,16 +140,16 @@ namespace EvmeFen
         private int GetCurrentDeviceRowAndSelect()
         {
             int iRowOfCurrentDevice = -1;
-            foreach(var row in metroGridProgressInformation.Rows)
+            foreach(DataGridViewRow row in metroGridProgressInformation.Rows)
             {
                 // Cell index 2 is columnIP, following the column order in the designer. Reordering
                 // the columns breaks this match. If several rows share the IP, all of them are
                 // selected and the last one's index is returned. A row still being added has no
                 // value yet.
-                if(((DataGridViewRow)row).Cells[2].Value?.ToString() == m_sCurrentDeviceIP)
+                if(row.Cells[2].Value?.ToString() == m_sCurrentDeviceIP)
                 {
-                    ((DataGridViewRow)row).Selected = true;
-                    iRowOfCurrentDevice = ((DataGridViewRow)row).Index;
+                    row.Selected = true;
+                    iRowOfCurrentDevice = row.Index;
                 }
             }
             // When no row matches, nothing stays selected and -1 is returned; callers check for a
@@ -340,7 +340,7 @@ namespace EvmeFen
                 // The last device gets a plain OK box.
                 if(GetCurrentDeviceRowAndSelect() < (DataModelImageObject.GetListRemoteDevices().Count - 1))
                 {
-                    DialogResult ret = MetroMessageBox.Show(
+                    MetroMessageBox.Show(
                         this,
                         sCurrentDevice + " " + CLanguageString.Get(Strings.Remote_Progress_Error_Continue),
                         CLanguageString.Get(Strings.Messagebox_Fatal),
