@@ -26,7 +26,7 @@ namespace EvmeFen
         private const int c_iMajorVersionByte = 2;
         private const int c_iMinorVersionByte = 3;
         private const int c_iCommandtypeByte = 11;
-        private const int m_iResultBoolPosition = 3;
+        private const int c_iResultBoolPosition = 3;
         private const int c_iCommandLengthStartByte = 12;
 
         private const UInt32 c_uiPackageNameLength = 64;
@@ -85,10 +85,9 @@ namespace EvmeFen
 
                                 // The reply is 20 bytes: the 16-byte header plus a 4-byte
                                 // execution code.
-                                var prueflist = ReadSpecifiedNumberOfBytes(stream, c_iResultServiceVersionDataLength);
+                                var lLoginReply = ReadSpecifiedNumberOfBytes(stream, c_iResultServiceVersionDataLength);
 
-                                UInt32 uiLoggingCode = ExtractResultExecutionCode(ref prueflist);
-                                var iSystemState = new System.ComponentModel.Win32Exception((int)uiLoggingCode).Message;
+                                UInt32 uiLoggingCode = ExtractResultExecutionCode(ref lLoginReply);
                                 if (uiLoggingCode == 0)
                                 {
                                     device.bLoggingDataValid = true;
@@ -105,16 +104,16 @@ namespace EvmeFen
 
                             stream.ReadTimeout = c_uiReadTimeout;
                             // 208 bytes = 16-byte header + 3 × 64-byte fields.
-                            var prueflist2 = ReadSpecifiedNumberOfBytes(stream, c_iResultDevicedataLength);
-                            bool bExtractionSuccesfull = ExtractBasicCommand(eCommandType.ResultDevicedata, ref prueflist2);
+                            var lDevicedataReply = ReadSpecifiedNumberOfBytes(stream, c_iResultDevicedataLength);
+                            bool bExtractionSuccesfull = ExtractBasicCommand(eCommandType.ResultDevicedata, ref lDevicedataReply);
                             // 192 = 3 × 64. The fields are read in the order name, serial,
                             // version, which must match the device's order.
-                            if (bExtractionSuccesfull && prueflist2.Count == 192)
+                            if (bExtractionSuccesfull && lDevicedataReply.Count == 192)
                             {
                                 // Trim to 64 character
-                                device.sDevicename = GetStringFromByteArray(ref prueflist2, 64);
-                                device.sDeviceSerial = GetStringFromByteArray(ref prueflist2, 64);
-                                device.sDeviceVersion = GetStringFromByteArray(ref prueflist2, 64);
+                                device.sDevicename = GetStringFromByteArray(ref lDevicedataReply, c_uiDeviceNameLength);
+                                device.sDeviceSerial = GetStringFromByteArray(ref lDevicedataReply, c_uiSerialNumberLength);
+                                device.sDeviceVersion = GetStringFromByteArray(ref lDevicedataReply, c_uiVersionLength);
                                 device.deviceIP = ipAddresse;
                                 device.sMacAddress = CImageDistributorUtilities.RequestMACAddress(ipAddresse.ToString());
                                 bReturn = true;
@@ -297,7 +296,7 @@ namespace EvmeFen
         /// Always returns exactly iDesiredLength bytes. If the timeout (ms) runs out first, the
         /// unfilled tail stays zero, so callers must validate the content.
         /// </summary>
-        public static List<byte> ReadSpecifiedNumberOfBytes(NetworkStream stream, UInt32 iDesiredLength, UInt32 uiTimeOut = 5000)
+        public static List<byte> ReadSpecifiedNumberOfBytes(NetworkStream stream, UInt32 iDesiredLength, UInt32 uiTimeOut = c_uiReadTimeout)
         {
             // Init byte field with the desired length
             byte[] buffer = new byte[iDesiredLength];
@@ -335,17 +334,17 @@ namespace EvmeFen
         /// </summary>
         private static int GetLengthOfDataVector(NetworkStream stream)
         {
-            var prueflist = ReadSpecifiedNumberOfBytes(stream, 16);
+            var lHeader = ReadSpecifiedNumberOfBytes(stream, CConstantsDistributer.c_iDefaultHeaderLength);
 
-            var tmp2 = new byte[prueflist.Count - c_iCommandLengthStartByte];
+            var byLength = new byte[lHeader.Count - c_iCommandLengthStartByte];
 
-            for (var i = 0; i < tmp2.Length; i++)
+            for (var i = 0; i < byLength.Length; i++)
             {
-                tmp2[i] = prueflist[c_iCommandLengthStartByte + i];
+                byLength[i] = lHeader[c_iCommandLengthStartByte + i];
             }
 
-            Array.Reverse(tmp2);
-            return BitConverter.ToInt32(tmp2, 0) - 16;
+            Array.Reverse(byLength);
+            return BitConverter.ToInt32(byLength, 0) - CConstantsDistributer.c_iDefaultHeaderLength;
         }
 
         /// <summary>
@@ -423,13 +422,13 @@ namespace EvmeFen
         /// </summary>
         public static void AppendLongToBytelist(long lLongVal, ref List<byte> lResult)
         {
-            byte[] lenghtinbyte = BitConverter.GetBytes(lLongVal);
-            if (lenghtinbyte.Length >= 4)
+            byte[] byValue = BitConverter.GetBytes(lLongVal);
+            if (byValue.Length >= 4)
             {
-                lResult.Add(lenghtinbyte[3]);
-                lResult.Add(lenghtinbyte[2]);
-                lResult.Add(lenghtinbyte[1]);
-                lResult.Add(lenghtinbyte[0]);
+                lResult.Add(byValue[3]);
+                lResult.Add(byValue[2]);
+                lResult.Add(byValue[1]);
+                lResult.Add(byValue[0]);
             }
         }
 
@@ -542,8 +541,8 @@ namespace EvmeFen
             lCommand.Add(0x00);
             AppendByteToBytelist((byte)eType, ref lCommand);
 
-            // 12 + 4 = 16, the header-only length. SetLength overwrites it once fields are added.
-            AppendByteToBytelist(c_iCommandLengthStartByte + 4, ref lCommand);
+            // The header-only length. SetLength overwrites it once fields are added.
+            AppendByteToBytelist(CConstantsDistributer.c_iDefaultHeaderLength, ref lCommand);
 
             return lCommand;
         }
@@ -556,12 +555,12 @@ namespace EvmeFen
         {
             bool bReturn = false;
 
-            if (iFullCommand.Count > 16)
+            if (iFullCommand.Count > CConstantsDistributer.c_iDefaultHeaderLength)
             {
                 if (iFullCommand[0] == c_iSync[0] && iFullCommand[1] == c_iSync[1] && iFullCommand[2] == c_iSync[2] && iFullCommand[3] == c_iSync[3] &&
                     iFullCommand[c_iCommandtypeByte] == (byte)eType)
                 {
-                    iFullCommand.RemoveRange(0, 16);
+                    iFullCommand.RemoveRange(0, CConstantsDistributer.c_iDefaultHeaderLength);
                     bReturn = true;
                 }
             }
@@ -593,10 +592,10 @@ namespace EvmeFen
             {
                 if (iFullCommand.Count == 4)
                 {
-                    var tmp2 = iFullCommand.ToArray();
-                    Array.Reverse(tmp2);
+                    var byCode = iFullCommand.ToArray();
+                    Array.Reverse(byCode);
                     // The payload is big-endian, so it is reversed before BitConverter reads it.
-                    uiReturnValue = BitConverter.ToUInt32(tmp2, 0);
+                    uiReturnValue = BitConverter.ToUInt32(byCode, 0);
                 }
             }
             return uiReturnValue;

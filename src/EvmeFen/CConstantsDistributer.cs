@@ -55,7 +55,7 @@ namespace EvmeFen
         public const int c_iMajorVersionByte = 2;
         public const int c_iMinorVersionByte = 3;
         public const int c_iCommandtypeByte = 11;
-        public const int m_iResultBoolPosition = 3;
+        public const int c_iResultBoolPosition = 3;
         public const int c_iCommandLengthStartByte = 12;
         public const int c_iCommandCryptLengthStartByte = 8;
 
@@ -80,7 +80,7 @@ namespace EvmeFen
         public const string c_sCustomRemoteViewer = "InstallationRemoteViewer.exe";
 
 
-        public const string s_sMsiDataZapper = "MsiZap.exe";
+        public const string c_sMsiDataZapper = "MsiZap.exe";
 
         public const string c_sProjectFileExtension = ".instprj";
         public const string c_sComponentFileExtension = ".compdef";

@@ -20,7 +20,7 @@ namespace EvmeFen
         /// <summary>
         /// Every reply to a command is read as a fixed 20-byte block.
         /// </summary>
-        private const int m_iDefaultResultLength = 20;
+        private const int c_iDefaultResultLength = 20;
         private TcpClient m_oTcpClient;
         private string m_sDeviceAddress;
         private NetworkStream m_oStream;
@@ -72,7 +72,7 @@ namespace EvmeFen
             try
             {
                 m_oTcpClient = new TcpClient();
-                m_oTcpClient.Connect(m_sDeviceAddress, 4422);
+                m_oTcpClient.Connect(m_sDeviceAddress, CConstantsDistributer.c_iObtatoServicePort);
 
                 m_oStream = m_oTcpClient.GetStream();
 
@@ -433,16 +433,15 @@ namespace EvmeFen
         /// Reads a 20-byte reply and returns its code. Any exception is reported and rethrown as a
         /// new plain Exception with the original text.
         /// </summary>
-        private uint ExecuteCommandWithResultCode(byte[] byCommand, bool bIgnoreFail = false, uint uiTimeOut = 5000)
+        private uint ExecuteCommandWithResultCode(byte[] byCommand, bool bIgnoreFail = false, uint uiTimeOut = CConstantsDistributer.c_uiReadTimeout)
         {
             uint uiReturn = 1;
-            string sTempText = string.Empty;
 
             try
             {
                 m_oTcpClient.GetStream().Write(byCommand, 0, byCommand.Length);
 
-                List<byte> byResult = CCommandHandler.ReadSpecifiedNumberOfBytes(m_oStream, m_iDefaultResultLength, uiTimeOut);
+                List<byte> byResult = CCommandHandler.ReadSpecifiedNumberOfBytes(m_oStream, c_iDefaultResultLength, uiTimeOut);
 
                 uiReturn = CCommandHandler.ExtractResultExecutionCode(ref byResult);
 
@@ -469,16 +468,15 @@ namespace EvmeFen
         /// Returns the device's code; an I/O exception is folded into 1, which the copy loop treats
         /// as a signal to reconnect.
         /// </summary>
-        private uint SendImagePackageToConnectedDevice(byte[] byCommand, bool bIgnoreFail = false, uint uiTimeOut = 5000,bool bCommingFromCatch=false)
+        private uint SendImagePackageToConnectedDevice(byte[] byCommand, bool bIgnoreFail = false, uint uiTimeOut = CConstantsDistributer.c_uiReadTimeout,bool bCommingFromCatch=false)
         {
             uint uiReturn = 1;
-            string sTempText = string.Empty;
 
             try
             {
                 m_oTcpClient.GetStream().Write(byCommand, 0, byCommand.Length);
 
-                List<byte> byResult = CCommandHandler.ReadSpecifiedNumberOfBytes(m_oStream, m_iDefaultResultLength, uiTimeOut);
+                List<byte> byResult = CCommandHandler.ReadSpecifiedNumberOfBytes(m_oStream, c_iDefaultResultLength, uiTimeOut);
 
                 uiReturn = CCommandHandler.ExtractResultExecutionCode(ref byResult);
             }
@@ -499,7 +497,6 @@ namespace EvmeFen
         private bool ExecuteCommandLogfile(byte[] byCommand)
         {
             bool bReturn = false;
-            string sTempText = string.Empty;
 
             m_oTcpClient.GetStream().Write(byCommand, 0, byCommand.Length);
 

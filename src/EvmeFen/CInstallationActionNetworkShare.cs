@@ -16,7 +16,7 @@ namespace EvmeFen
     /// </summary>
     class CInstallationActionNetworkShare : IInstallationAction
     {
-        private const int m_iDefaultResultLength = 20;
+        private const int c_iDefaultResultLength = 20;
         private TcpClient m_oTcpClient;
         private string m_sDeviceAddress;
 
@@ -36,7 +36,7 @@ namespace EvmeFen
                 try
                 {
                     m_oTcpClient = new TcpClient();
-                    m_oTcpClient.Connect(sDeviceAddress, 4422);
+                    m_oTcpClient.Connect(sDeviceAddress, CConstantsDistributer.c_iObtatoServicePort);
 
                     m_oStream = m_oTcpClient.GetStream();
                 }
@@ -182,7 +182,7 @@ namespace EvmeFen
 
 
                 // Read and extract the first 20 bytes, containing test result description
-                List<byte> byResult = CCommandHandler.ReadSpecifiedNumberOfBytes(m_oTcpClient.GetStream(), m_iDefaultResultLength, 5000);
+                List<byte> byResult = CCommandHandler.ReadSpecifiedNumberOfBytes(m_oTcpClient.GetStream(), c_iDefaultResultLength, CConstantsDistributer.c_uiReadTimeout);
 
                 // The result is ignored on purpose, because the last uninstall always reports
                 // failure.
@@ -244,7 +244,7 @@ namespace EvmeFen
 
 
             // Read and extract the first DefaultResultLength bytes, containing test result description
-            List<byte> byResult = CCommandHandler.ReadSpecifiedNumberOfBytes(m_oStream, m_iDefaultResultLength, uiTimeOut);
+            List<byte> byResult = CCommandHandler.ReadSpecifiedNumberOfBytes(m_oStream, c_iDefaultResultLength, uiTimeOut);
 
             uiReturn = CCommandHandler.ExtractResultExecutionCode(ref byResult);
 
@@ -265,7 +265,6 @@ namespace EvmeFen
         private bool ExecuteCommandLogfile(byte[] byCommand)
         {
             bool bReturn = false;
-            string sTempText = string.Empty;
 
             m_oTcpClient.GetStream().Write(byCommand, 0, byCommand.Length);
 

@@ -50,7 +50,7 @@ namespace EvmeFen
         /// <summary>
         /// The parameters are not stored here. LogMessage sets the properties afterwards.
         /// </summary>
-        public CInstallationReportItem(string m_sDevice, bool m_bCriticalError)
+        public CInstallationReportItem(string sDevice, bool bCriticalError)
         {
         }
     }

@@ -17,14 +17,14 @@ namespace EvmeFen
         public uint VerifyService(NetworkStream oStream)
         {
             uint uiReturn = 1;
-            List<byte> byTestImageVersion = CCommandHandler.CreateBasicCommand(eCommandType.Version);
+            List<byte> lVersionCommand = CCommandHandler.CreateBasicCommand(eCommandType.Version);
             const uint c_uiServiceVersionLength = 4;
 
             try
             {
-                oStream.Write(byTestImageVersion.ToArray(), 0, byTestImageVersion.Count);
+                oStream.Write(lVersionCommand.ToArray(), 0, lVersionCommand.Count);
 
-                List<byte> byResult = CCommandHandler.ReadSpecifiedNumberOfBytes(oStream, c_iResultServiceVersionDataLength, 5000);
+                List<byte> byResult = CCommandHandler.ReadSpecifiedNumberOfBytes(oStream, c_iResultServiceVersionDataLength, CConstantsDistributer.c_uiReadTimeout);
 
                 if (CCommandHandler.ExtractBasicCommand(eCommandType.ResultVersion, ref byResult))
                 {

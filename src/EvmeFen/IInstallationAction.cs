@@ -60,11 +60,7 @@ namespace EvmeFen
         /// </summary>
         public static string GetFileNameFromPath(string sPathAndFileName)
         {
-            string sFileName;
-
-            sFileName = sPathAndFileName.Remove(0, sPathAndFileName.LastIndexOf('\\') + 1);
-
-            return (sFileName);
+            return sPathAndFileName.Remove(0, sPathAndFileName.LastIndexOf('\\') + 1);
         }
 
 
@@ -75,12 +71,8 @@ namespace EvmeFen
         /// </summary>
         public static string GetLocalToolDirectory()
         {
-            string sRet;
-
             /// Make sure that the last char is a '\' char and no more or less
-            sRet = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles).TrimEnd(new char[] { '\\' }) + @"\Narda\InstallationTools\";
-
-            return (sRet);
+            return Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles).TrimEnd(new char[] { '\\' }) + @"\Narda\InstallationTools\";
         }
 
         /// <summary>
@@ -88,14 +80,10 @@ namespace EvmeFen
         /// </summary>
         public static string GetRemoteToolDirectory()
         {
-            string sRet;
-
             /// Hey, it is no bug. The WinCE OS does not know any directory with ProgramFiles!
             /// What they do instead, is that they created a folder where all programfiles
             /// are located under a folder named "Program Files"
-            sRet = @"programfilesfolder\Jalvanor\InstallationTools\";
-
-            return (sRet);
+            return @"programfilesfolder\Jalvanor\InstallationTools\";
         }
 
         /// <summary>
@@ -103,46 +91,30 @@ namespace EvmeFen
         /// </summary>
         public static string GetLocalTempDirectory()
         {
-            string sRet;
-
             /// Make sure that the last char is a '\' char and no more or less
-            sRet = Path.GetTempPath().TrimEnd(new char[] { '\\' }) + @"\Narda\InstallationTools\";
-
-            return (sRet);
+            return Path.GetTempPath().TrimEnd(new char[] { '\\' }) + @"\Narda\InstallationTools\";
         }
 
         public static string GetLocalConfigurationFileDirectory()
         {
-            string sRet;
-
             /// Make sure that the last char is a '\' char and no more or less
-            sRet = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData).TrimEnd(new char[] { '\\' }) + @"\Narda\InstallationConfig\";
-
-            return (sRet);
+            return Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData).TrimEnd(new char[] { '\\' }) + @"\Narda\InstallationConfig\";
         }
 
         public static string GetRemoteConfigurationFileDirectory()
         {
-            string sRet;
-
             /// Hey, it is no bug. The WinCE OS does not know any directory with ProgramFiles!
             /// What they do instead, is that they created a folder where all programfiles
             /// are located under a folder named "Program Files"
-            sRet = @"commonappdatafolder\Jalvanor\InstallationConfig\";
-
-            return (sRet);
+            return @"commonappdatafolder\Jalvanor\InstallationConfig\";
         }
 
         public static string GetRemoteIASDirectory()
         {
-            string sRet;
-
             /// Hey, it is no bug. The WinCE OS does not know any directory with ProgramFiles!
             /// What they do instead, is that they created a folder where all programfiles
             /// are located under a folder named "Program Files"
-            sRet = @"programfilesfolder\Jalvanor\InstallationService\";
-
-            return (sRet);
+            return @"programfilesfolder\Jalvanor\InstallationService\";
         }
     }
 }
