@@ -43,14 +43,14 @@ namespace EvmeFen
         public static string RequestMACAddress(string sIPAddress)
         {
             // The length of an MAC address is 6 bytes.
-            int iIPAddresslength = 6;
-            byte[] pMacAddr = new byte[iIPAddresslength];
+            int iMacAddressLength = 6;
+            byte[] pMacAddr = new byte[iMacAddressLength];
             String sMacAddress = string.Empty;
 
             IPAddress ip;
             if (IPAddress.TryParse(sIPAddress, out ip))
             {
-                int PhyAddrLen = iIPAddresslength;  // default to length of buffer
+                int PhyAddrLen = iMacAddressLength;  // default to length of buffer
                 // GetAddressBytes is in network order and BitConverter keeps the memory order,
                 // which is the form SendARP expects for IPv4.
                 int idest = BitConverter.ToInt32(ip.GetAddressBytes(), 0);
@@ -149,7 +149,6 @@ namespace EvmeFen
 
         public static string GetLocalIPAdress()
         {
-            string sLocalIP = string.Empty;
             IPHostEntry host;
             host = Dns.GetHostEntry(Dns.GetHostName());
 
@@ -163,7 +162,7 @@ namespace EvmeFen
             }
             // Reached only when no IPv4 address exists, in which case First throws
             // InvalidOperationException.
-            return sLocalIP = host.AddressList.First(ip => ip.AddressFamily == AddressFamily.InterNetwork).ToString();
+            return host.AddressList.First(ip => ip.AddressFamily == AddressFamily.InterNetwork).ToString();
         }
     }
 }

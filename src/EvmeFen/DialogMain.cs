@@ -37,12 +37,11 @@ namespace EvmeFen
         public static void EndControlUpdate(Control control)
         {
             // Activate WM_SETREDRAW Message
-            IntPtr int1 = new System.IntPtr(1); 
             // wParam 1 turns redrawing back on. Windows does not repaint what changed while redraw
             // was off, so Invalidate and Refresh follow.
-            Message msgSuspendUpdate = Message.Create(control.Handle, WM_SETREDRAW, int1, IntPtr.Zero);
+            Message msgResumeUpdate = Message.Create(control.Handle, WM_SETREDRAW, new IntPtr(1), IntPtr.Zero);
             NativeWindow window = NativeWindow.FromHandle(control.Handle);
-            window.DefWndProc(ref msgSuspendUpdate);
+            window.DefWndProc(ref msgResumeUpdate);
             // Refresh Window
             control.Invalidate();
             control.Refresh();
@@ -81,7 +80,7 @@ namespace EvmeFen
             InitializeComponent();
             m_oSetupParams = new CParameterAnalyzer(args, true, this);
             // Sets m_SelectedTab first, so the Selecting handler does not cancel this change.
-            ChangeTab(0);
+            ChangeTab((int)eTabPages.Welcome);
             this.Text = CLanguageString.Get(Strings.InfoTextMainDialog);
             userControlRemote.DialogTitle = CLanguageString.Get(Strings.userControlRemoteTitle);
             userControlTabProgress.DialogTitle = CLanguageString.Get(Strings.userControlTabProgressTitle);
@@ -95,8 +94,8 @@ namespace EvmeFen
             m_oUserControlGroupHandler.InitializeUserControls();
             labelHeadline.Text = userControlTabWelcome.DialogTitle;
             userControlTabWelcome.EnableRemoteButton();
-            metroPanelRightArrow.BackgroundImage = (Image)AlveFen.CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Forward);
-            metroPanelLeftArrow.BackgroundImage =(Image) AlveFen.CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Back);
+            metroPanelRightArrow.BackgroundImage = AlveFen.CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Forward);
+            metroPanelLeftArrow.BackgroundImage = AlveFen.CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Back);
             metroProgressSpinnerLoading.Visible = false;
             labelHeadline.Select();
         }
@@ -113,7 +112,7 @@ namespace EvmeFen
             if (m_oSetupParams.m_bOnlyScanTool)
             {
                 m_oDataModelImage.SetOnlyScanToolToTrue(); 
-                ChangeTab(1);
+                ChangeTab((int)eTabPages.Remote);
             }
             return bResult;
         }
@@ -168,7 +167,7 @@ namespace EvmeFen
             metroPanelLeftArrow.Visible = true;
             // Index 2 is the progress page. The start control is enabled only if a selected device
             // offers a valid service.
-            if (wizardTabcontrol.SelectedIndex == 2)
+            if (wizardTabcontrol.SelectedIndex == (int)eTabPages.Progress)
             {
                 if (m_oDataModelImage.SearchForValidServiceIntoSelectedDevices(userControlRemote.GetListOfSelectedDevices()) == false)
                 {
@@ -198,7 +197,7 @@ namespace EvmeFen
             {
                 ChangeTab(m_SelectedTab = m_SelectedTab - 1);
             }
-            if (wizardTabcontrol.SelectedIndex == 0)
+            if (wizardTabcontrol.SelectedIndex == (int)eTabPages.Welcome)
             {
                 // The left arrow is hidden only on the first page. The right arrow is always shown
                 // again after going back.
@@ -212,7 +211,7 @@ namespace EvmeFen
         private void button_arrow_right_Click(object sender, EventArgs e)
         {
             // if the user choose another folder pattern he must rescan in remote devices for option 
-            if (wizardTabcontrol.SelectedIndex == 0 && m_oDataModelImage.GetUpdateFromNetworkDrive()) 
+            if (wizardTabcontrol.SelectedIndex == (int)eTabPages.Welcome && m_oDataModelImage.GetUpdateFromNetworkDrive()) 
             {
                 // Picking a network-drive image on the welcome page forces a rescan, because the
                 // remote device options depend on it.
@@ -220,15 +219,15 @@ namespace EvmeFen
             }
             // Checks run in order; only the first failing check shows a warning, and the page does
             // not change.
-            if (wizardTabcontrol.SelectedIndex == 0 && m_oDataModelImage.IsImageSelected() == false)
+            if (wizardTabcontrol.SelectedIndex == (int)eTabPages.Welcome && m_oDataModelImage.IsImageSelected() == false)
             {
                 CGuiHelper.ShowWarningMessagebox(this, CLanguageString.Get(Strings.ImageNoSelected));
             }
-            else if ( wizardTabcontrol.SelectedIndex == 0 && m_oDataModelImage.GetUpdateFromNetworkDrive() && m_oDataModelImage.IsNetworkLoginDataEntered()== false )
+            else if ( wizardTabcontrol.SelectedIndex == (int)eTabPages.Welcome && m_oDataModelImage.GetUpdateFromNetworkDrive() && m_oDataModelImage.IsNetworkLoginDataEntered()== false )
             {
                 CGuiHelper.ShowWarningMessagebox(this, CLanguageString.Get(Strings.LoginDataFail));
             }
-            else if (wizardTabcontrol.SelectedIndex == 1 && m_oDataModelImage.IsLoginDataValid(userControlRemote.GetListOfSelectedDevices()) == false && m_oDataModelImage.GetUpdateFromNetworkDrive())         // check access rights
+            else if (wizardTabcontrol.SelectedIndex == (int)eTabPages.Remote && m_oDataModelImage.IsLoginDataValid(userControlRemote.GetListOfSelectedDevices()) == false && m_oDataModelImage.GetUpdateFromNetworkDrive())         // check access rights
             {
                 CGuiHelper.ShowWarningMessagebox(this, CLanguageString.Get(Strings.LoginDataError));
             }
@@ -374,11 +373,11 @@ namespace EvmeFen
         /// <summary> determines whether the arrow button appears or not. it depends on the setup data and the values of the usercontrol </summary>
         public void UpdateRemoteDialogButton()
         {
-            if (wizardTabcontrol.SelectedIndex == 0)
+            if (wizardTabcontrol.SelectedIndex == (int)eTabPages.Welcome)
             {
                 userControlRemote.IsArrowbuttonAllowed = true;
             }
-            else if(m_oDataModelImage.GetSizeOfSelectedImageFileInMegaByte() != 0 && wizardTabcontrol.SelectedIndex != 2)
+            else if(m_oDataModelImage.GetSizeOfSelectedImageFileInMegaByte() != 0 && wizardTabcontrol.SelectedIndex != (int)eTabPages.Progress)
             {
                 userControlRemote.IsArrowbuttonAllowed = userControlRemote.IsAnyDeviceSelected();
             }

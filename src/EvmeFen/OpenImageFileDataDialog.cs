@@ -119,13 +119,11 @@ namespace EvmeFen
         private void OpenImageFileDialog(object sender, EventArgs e)
         {
             // make sure to show right language
-            string sDirectory = m_sSelectFileFromLocal;
-
             // open file dialog and wait for user's input
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Multiselect = false;
             openFileDialog.Filter = m_sSelectFileFilter;
-            openFileDialog.Title = sDirectory;
+            openFileDialog.Title = m_sSelectFileFromLocal;
             // With AutoUpgradeEnabled off, the dialog uses the older Windows style rather than the
             // Vista style.
             openFileDialog.AutoUpgradeEnabled = false;
@@ -156,9 +154,9 @@ namespace EvmeFen
                     // The limit is 4,000,000,000 bytes, which is more than int.MaxValue, so it is
                     // held in a long. The comparison is strict: a file of exactly 4,000,000,000
                     // bytes is rejected, and one of 4,000,000,001 bytes passes.
-                    long iFileSizeMin = (long)4000000000;
+                    long lFileSizeMin = 4000000000;
 
-                    if (fi.Length > iFileSizeMin)
+                    if (fi.Length > lFileSizeMin)
                     {
                         if (md5CheckSum(sImageFile))
                         {
