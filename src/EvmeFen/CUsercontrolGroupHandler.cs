@@ -41,9 +41,9 @@ namespace EvmeFen
         /// <summary>
         /// Every page receives the same instance, so a change made through one page is seen by all.
         /// </summary>
-        public void SetImageDistributorData(ref CDataModelImageDistributor iDataModelImageDistributor)
+        public void SetImageDistributorData(ref CDataModelImageDistributor oDataModelImageDistributor)
         {
-            m_oDataModelImageDistributor = iDataModelImageDistributor;
+            m_oDataModelImageDistributor = oDataModelImageDistributor;
 
             //copy reference to every usercontrol
             foreach (CBaseUserControl baseUsercontrol in m_lUsercontrols)
