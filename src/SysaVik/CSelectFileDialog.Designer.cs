@@ -250,7 +250,7 @@ namespace SysaVik
             this.Name = "CSelectFileDialog";
             this.Resizable = false;
             this.Text = "File Dialog";
-            this.Load += new System.EventHandler(this.AddFolderDialog_Load);
+            this.Load += new System.EventHandler(this.CSelectFileDialog_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

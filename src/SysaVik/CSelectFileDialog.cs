@@ -147,11 +147,11 @@ namespace SysaVik
         {
             // The text is taken as it stands, including the untouched placeholder. It passes only
             // if a file of that name exists.
-            this.m_sSelectedFile = this.m_sSelectedFile = this.metroTextBoxSourcepath.Text;
+            this.m_sSelectedFile = this.metroTextBoxSourcepath.Text;
 
             // The dialog closes with OK only for an existing file. Otherwise it stays open and
             // shows the error.
-            if(this.ValidateSelectedDirectory())
+            if(this.ValidateSelectedFile())
             {
                 this.DialogResult = DialogResult.OK;
                 this.Close();                
@@ -177,12 +177,12 @@ namespace SysaVik
         }
 
         /// <summary>
-        /// Method name: AddFolderDialog_Load
+        /// Method name: CSelectFileDialog_Load
         /// Description: Event handler for loading this dialog
         /// </summary>
         /// <param name="oSender">Source of sender</param>
         /// <param name="oEventArgs">Contains the data of the parameters used to build this event on loading this dialog</param>
-        private void AddFolderDialog_Load(object oSender, EventArgs oEventArgs)
+        private void CSelectFileDialog_Load(object oSender, EventArgs oEventArgs)
         {
             // The save button is selected on load, not the path box, whose Enter handler would
             // clear the placeholder.
@@ -218,7 +218,7 @@ namespace SysaVik
 
                 // A browsed file runs through the same existence check. If it passes, the dialog
                 // closes with OK without the save button.
-                if (this.ValidateSelectedDirectory())
+                if (this.ValidateSelectedFile())
                 {
                     this.DialogResult = DialogResult.OK;
                     this.Close();
@@ -247,11 +247,11 @@ namespace SysaVik
         }
 
         /// <summary>
-        /// Method name: ValidateSelectedDirectory
+        /// Method name: ValidateSelectedFile
         /// Description: Check selected string if it is valid
         /// </summary>
         /// <returns>True, if the selected string is valid</returns>
-        private Boolean ValidateSelectedDirectory()
+        private Boolean ValidateSelectedFile()
         {
             // This is true only for an existing file. Directories, null, empty and malformed paths
             // all give false without throwing.
@@ -270,7 +270,7 @@ namespace SysaVik
             // does not close until save is clicked.
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
             {
-                this.m_sSelectedFile = this.m_sSelectedFile = this.metroTextBoxSourcepath.Text;
+                this.m_sSelectedFile = this.metroTextBoxSourcepath.Text;
                 this.metroPanelSave.Focus();
             }
         }

@@ -71,9 +71,9 @@ namespace SysaVik
       // The custom colour file is parsed and applied to the Metro colour values before
       // InitializeComponent, so the controls created there pick up the overwritten colours. The
       // path is relative, so it resolves against the process working directory.
-      CCustomColorXMLParser cObtatoTheme = new CCustomColorXMLParser();
-      cObtatoTheme.ParseCustomColorXml(@"..\Tools\CustomColors.xml");
-      cObtatoTheme.OverwriteMetroColorValues();
+      CCustomColorXMLParser oObtatoTheme = new CCustomColorXMLParser();
+      oObtatoTheme.ParseCustomColorXml(@"..\Tools\CustomColors.xml");
+      oObtatoTheme.OverwriteMetroColorValues();
       InitializeComponent();
       this.MinimizeBox = false;
       this.MaximizeBox = false;
@@ -317,7 +317,7 @@ namespace SysaVik
       // 
       // metroPanelSave
       // 
-      this.metroPanelSave.BackgroundImage = ((System.Drawing.Image)(CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Success)));
+      this.metroPanelSave.BackgroundImage = CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Success);
       this.metroPanelSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
       this.metroPanelSave.HorizontalScrollbarBarColor = true;
       this.metroPanelSave.HorizontalScrollbarHighlightOnWheel = false;
@@ -333,7 +333,7 @@ namespace SysaVik
       // 
       // metroPanelCancel
       // 
-      this.metroPanelCancel.BackgroundImage = ((System.Drawing.Image)(CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Cancel)));
+      this.metroPanelCancel.BackgroundImage = CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Cancel);
       this.metroPanelCancel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
       this.metroPanelCancel.HorizontalScrollbarBarColor = true;
       this.metroPanelCancel.HorizontalScrollbarHighlightOnWheel = false;
@@ -349,7 +349,7 @@ namespace SysaVik
       // 
       // metroPanelChangeFolder
       // 
-      this.metroPanelChangeFolder.BackgroundImage = ((System.Drawing.Image)(CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.OpenFolder)));
+      this.metroPanelChangeFolder.BackgroundImage = CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.OpenFolder);
       this.metroPanelChangeFolder.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
       this.metroPanelChangeFolder.HorizontalScrollbarBarColor = true;
       this.metroPanelChangeFolder.HorizontalScrollbarHighlightOnWheel = false;

@@ -81,9 +81,9 @@ namespace SysaVik
     {
       // As in the folder dialog, the colour overrides are applied before InitializeComponent so
       // the new controls use them.
-      CCustomColorXMLParser cObtatoTheme = new CCustomColorXMLParser();
-      cObtatoTheme.ParseCustomColorXml(@"..\Tools\CustomColors.xml");
-      cObtatoTheme.OverwriteMetroColorValues();
+      CCustomColorXMLParser oObtatoTheme = new CCustomColorXMLParser();
+      oObtatoTheme.ParseCustomColorXml(@"..\Tools\CustomColors.xml");
+      oObtatoTheme.OverwriteMetroColorValues();
       // The main form supplies the file lists. It is stored without a null check and is first used
       // when a check box is ticked.
       m_oMainForm = ParentFormWindow;
@@ -301,7 +301,7 @@ namespace SysaVik
       // 
       // metroPanelSave
       // 
-      this.metroPanelSave.BackgroundImage = ((System.Drawing.Image)(CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Success)));
+      this.metroPanelSave.BackgroundImage = CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Success);
       this.metroPanelSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
       this.metroPanelSave.HorizontalScrollbarBarColor = true;
       this.metroPanelSave.HorizontalScrollbarHighlightOnWheel = false;
@@ -317,7 +317,7 @@ namespace SysaVik
       // 
       // metroPanelCancel
       // 
-      this.metroPanelCancel.BackgroundImage = ((System.Drawing.Image)(CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Cancel)));
+      this.metroPanelCancel.BackgroundImage = CCustomColorUtilities.ResourceToCurrentSyle(Properties.Resources.Cancel);
       this.metroPanelCancel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
       this.metroPanelCancel.HorizontalScrollbarBarColor = true;
       this.metroPanelCancel.HorizontalScrollbarHighlightOnWheel = false;

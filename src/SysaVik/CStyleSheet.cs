@@ -25,8 +25,7 @@ namespace SysaVik
         /// <param name="sByString"></param>
         public CStyleSheet(string sByString)
         {
-            MetroFramework.MetroThemeStyle eThemeStyle = MetroFramework.MetroThemeStyle.OBTATO;
-            LoadStyleSheet(eThemeStyle);
+            LoadStyleSheet(MetroFramework.MetroThemeStyle.OBTATO);
         }
         #endregion
 

@@ -87,7 +87,7 @@ namespace SysaVik
             {
                 // Gets the List<CTableCell> by the passed Key <Header, Rows>
                 oListDescriptor.TryGetValue(oDescriptor.Key, out oListTableCell);
-                if (oDescriptor.Key == "Header")
+                if (oDescriptor.Key == CTableCell.c_sHeaderCell)
                     AddColumns(oListTableCell);
                 else
                     AddRows(oListTableCell, iCounter, oListDescriptor.Count);

@@ -48,17 +48,17 @@ namespace SysaVik
             }
         }
 
-        public void GenerateHeaderTablePanel(List<CColumnStyle> sListHeaderColumns)
+        public void GenerateHeaderTablePanel(List<CColumnStyle> listHeaderColumns)
         {
             List<CTableCell> listHeaderComponents = new List<CTableCell>();
             // Each header cell keeps the default cell width of 60, but the label takes its width
             // from the column style.
-            for (int iColumn = 0; iColumn < sListHeaderColumns.Count; iColumn++)
+            for (int iColumn = 0; iColumn < listHeaderColumns.Count; iColumn++)
             {
                 CTableCell oCell = new CTableCell(iColumn, 60);
                 CLabel oCellEntry = new CLabel(EGuiControlTypes.Label);
-                oCellEntry.Text = sListHeaderColumns[iColumn].Name;
-                oCellEntry.Width = sListHeaderColumns[iColumn].Width;
+                oCellEntry.Text = listHeaderColumns[iColumn].Name;
+                oCellEntry.Width = listHeaderColumns[iColumn].Width;
                 oCell.GuiControl = oCellEntry;
                 listHeaderComponents.Add(oCell);
             }

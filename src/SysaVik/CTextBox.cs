@@ -87,7 +87,7 @@ namespace SysaVik
         {
             // The colours are read once per call. Existing boxes keep their colours after a theme
             // change until LoadStyle is called again.
-            this.BackColor = MetroFramework.Drawing.MetroPaint.BackColor.Form(CGuiFramework.GetStyleSheet.Theme); ;
+            this.BackColor = MetroFramework.Drawing.MetroPaint.BackColor.Form(CGuiFramework.GetStyleSheet.Theme);
             this.ForeColor = MetroFramework.Drawing.MetroPaint.ForeColor.Label.Normal(CGuiFramework.GetStyleSheet.Theme);
         }
         #endregion

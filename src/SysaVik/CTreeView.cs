@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using AlveFen;
 
 namespace SysaVik
 {
@@ -608,9 +609,9 @@ namespace SysaVik
                 {
                     // A '*' is appended at most once. For example, "Region" becomes "Region*".
                     // Passing true removes no marker and only updates SavedState.
-                    if (!oTreeNode.Text.Contains('*'))
+                    if (!oTreeNode.Text.Contains(CConstants.c_chUnsavedMarker))
                     {
-                        oTreeNode.Text += '*';
+                        oTreeNode.Text += CConstants.c_chUnsavedMarker;
                     }
                 }
                 if (oTreeNode.Tag is CTagData oTagData)
@@ -665,10 +666,10 @@ namespace SysaVik
             if (oTreeNode != null)
             {
                 // Only the last '*' is removed. For example, "A*B*" becomes "A*B".
-                Int32 iIdx = oTreeNode.Text.LastIndexOf('*');
+                Int32 iIdx = oTreeNode.Text.LastIndexOf(CConstants.c_chUnsavedMarker);
                 if (!(iIdx < 0))
                 {
-                    oTreeNode.Text = oTreeNode.Text.Remove(iIdx, '*'.ToString().Length);
+                    oTreeNode.Text = oTreeNode.Text.Remove(iIdx, CConstants.c_chUnsavedMarker.ToString().Length);
                 }
                 if (oTreeNode.Tag is CTagData oTagData)
                 {
@@ -692,17 +693,17 @@ namespace SysaVik
                 {
                     // " !" is appended once and is removed by its last occurrence when the data is
                     // valid. For example, "Stage" and "Stage !" switch back and forth.
-                    if (!oTreeNode.Text.Contains(" !"))
+                    if (!oTreeNode.Text.Contains(CConstants.c_sValueInvalidMarker))
                     {
-                        oTreeNode.Text += " !";
+                        oTreeNode.Text += CConstants.c_sValueInvalidMarker;
                     }
                 }
                 else
                 {
-                    int iIndex = oTreeNode.Text.LastIndexOf(" !");
+                    int iIndex = oTreeNode.Text.LastIndexOf(CConstants.c_sValueInvalidMarker);
                     if (!(iIndex < 0))
                     {
-                        oTreeNode.Text = oTreeNode.Text.Remove(iIndex, " !".Length);
+                        oTreeNode.Text = oTreeNode.Text.Remove(iIndex, CConstants.c_sValueInvalidMarker.Length);
                     }
                 }
                 if (oTreeNode.Tag is CTagData oTagData)
