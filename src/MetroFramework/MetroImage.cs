@@ -17,8 +17,8 @@ namespace MetroFramework
             float nPercent = 0;
             float nPercentW = 0;
             float nPercentH = 0;
-            nPercentW = ((float)maxOffset.Width / (float)sourceWidth);
-            nPercentH = ((float)maxOffset.Height / (float)sourceHeight);
+            nPercentW = ((float)maxOffset.Width / sourceWidth);
+            nPercentH = ((float)maxOffset.Height / sourceHeight);
 
             if (nPercentH < nPercentW)
                 nPercent = nPercentH;
