@@ -97,7 +97,7 @@ namespace EvmeFen
             try
             {
                 int iExitCode = ExecuteFile(sMsiZapFileName, "T! " + sGUID, true);
-                if (iExitCode == 0)
+                if (iExitCode == CConstantsDistributer.c_iExitSuccess)
                 {
                     bReturn = true;
                 }
@@ -117,15 +117,13 @@ namespace EvmeFen
             proc.Start();
             proc.WaitForExit();
             // Only exit code 0 counts as success, so 3010 reports false here.
-            bool bSuccess = proc.ExitCode == 0;
+            bool bSuccess = proc.ExitCode == CConstantsDistributer.c_iExitSuccess;
             proc.Dispose();
             return bSuccess;
         }
 
         public static void RebootSystem()
         {
-            ManagementBaseObject outParams = null;
-
             ManagementClass sysOS = new ManagementClass("Win32_OperatingSystem");
             sysOS.Get();
             // Shutdown needs its privilege enabled on the connection before the method is invoked.
@@ -138,7 +136,7 @@ namespace EvmeFen
 
             foreach (ManagementObject manObj in sysOS.GetInstances())
             {
-                outParams = manObj.InvokeMethod("Win32Shutdown", sysOSParams, null);
+                manObj.InvokeMethod("Win32Shutdown", sysOSParams, null);
             }
 
         }

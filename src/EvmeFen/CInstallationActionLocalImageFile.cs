@@ -513,7 +513,7 @@ namespace EvmeFen
 
         private void CallRemoveApplicationConfig(CComponent oCurrentComponentData)
         {
-            if (ExecuteCommandWithResultCode(CCommandHandler.CreateExecuteCommand(GetRemoteToolDirectory() + "SetupApplicationConfiguration.exe", "\"" + GetRemoteConfigurationFileDirectory() + oCurrentComponentData.Name + ".devconf\" -uninstall"), true, 5000) == 0)
+            if (ExecuteCommandWithResultCode(CCommandHandler.CreateExecuteCommand(GetRemoteToolDirectory() + CConstantsDistributer.c_sCustomActionAppsetup, "\"" + GetRemoteConfigurationFileDirectory() + oCurrentComponentData.Name + ".devconf\" -uninstall"), true, CConstantsDistributer.c_uiReadTimeout) == 0)
             {
                 /// If Application configuration was removed directly after uninstalling the IPC
                 /// the viewers are informed about an IPC disconnection -> All viewers should shutdown.

@@ -76,7 +76,7 @@ namespace EvmeFen
 
             m_oInstallationReporter.SetCurrentState(eInstallationState.InstallationStarted);
 
-            str = String.Format(CLanguageString.Get(Strings.StartingRemoteViewer), "InstallationRemoteViewer.exe");
+            str = String.Format(CLanguageString.Get(Strings.StartingRemoteViewer), CConstantsDistributer.c_sCustomRemoteViewer);
             // The percent value given here depends on the reporter's current state, which has just
             // been set to InstallationStarted.
             m_oInstallationReporter.ReportProgress(str, iStartPercent + 10);
@@ -283,7 +283,7 @@ namespace EvmeFen
 
         private void CallRemoveApplicationConfig(CComponent oCurrentComponentData)
         {
-            if (ExecuteCommandWithResultCode(CCommandHandler.CreateExecuteCommand(GetRemoteToolDirectory() + "SetupApplicationConfiguration.exe", "\"" + GetRemoteConfigurationFileDirectory() + oCurrentComponentData.Name + ".devconf\" -uninstall"), true, 10000) == 0)
+            if (ExecuteCommandWithResultCode(CCommandHandler.CreateExecuteCommand(GetRemoteToolDirectory() + CConstantsDistributer.c_sCustomActionAppsetup, "\"" + GetRemoteConfigurationFileDirectory() + oCurrentComponentData.Name + ".devconf\" -uninstall"), true, 10000) == 0)
             {
                 /// If Application configuration was removed directly after uninstalling the IPC
                 /// the viewers are informed about an IPC disconnection -> All viewers should shutdown.
